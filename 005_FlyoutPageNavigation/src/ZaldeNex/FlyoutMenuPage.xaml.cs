@@ -1,0 +1,16 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ZaldeNex
+{
+    public partial class FlyoutMenuPage : ContentPage
+    {
+        /// <summary>
+        /// Hosts the flyout list whose listView MainPage subscribes to.
+        /// </summary>
+        public FlyoutMenuPage()
+        {
+            InitializeComponent();
+        }
+    }
+}
