@@ -687,7 +687,7 @@ namespace ApkTemplate_XamarinForms
             ExitResult resultExt = nativeFileDialog.ShowDialogAsync().Result;
 
             if (resultExt != ExitResult.ResultOk) return DialogResult.Cancel;
-            else return DialogResult.Ok;
+            else return DialogResult.OK;
         }
 
         private DialogResult HandleSaveFileDialog(global::CSharpShell.Dialogs.SaveFileDialog saveFile)
@@ -702,7 +702,7 @@ namespace ApkTemplate_XamarinForms
             {
                 // Only the first selected path is kept; it is null when nothing was selected.
                 saveFile.FileName = nativeFileDialog.Selected?.FirstOrDefault();
-                return DialogResult.Ok;
+                return DialogResult.OK;
             }
             return DialogResult.Cancel;
         }
@@ -717,7 +717,7 @@ namespace ApkTemplate_XamarinForms
             if (result == ExitResult.ResultOk)
             {
                 openFolder.Folder = nativeFileDialog.Selected?.FirstOrDefault();
-                return DialogResult.Ok;
+                return DialogResult.OK;
             }
             return DialogResult.Cancel;
         }
@@ -734,7 +734,7 @@ namespace ApkTemplate_XamarinForms
             {
                 // The whole selection is passed on and may be null.
                 openFile.FileNames = nativeFileDialog.Selected;
-                return DialogResult.Ok;
+                return DialogResult.OK;
             }
             return DialogResult.Cancel;
         }
@@ -789,6 +789,9 @@ namespace ApkTemplate_XamarinForms
                 base.OnDestroy();
             }
             catch { }
+            // Ends the wait of an entry point that loaded an Application (InvokeEntryPoint).
+            if (IsFinishing)
+                typeof(Ui).GetMethod("InvokeActivityFinishing", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
         }
 
         /// <summary>

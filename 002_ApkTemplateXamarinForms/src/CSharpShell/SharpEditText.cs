@@ -11,6 +11,7 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using static Android.Views.ViewGroup;
+using SelectionChangedEventArgs = ApkTemplate_Core.SelectionChangedEventArgs;
 
 namespace csharpshell
 {

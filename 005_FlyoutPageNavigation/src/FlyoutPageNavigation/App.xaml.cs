@@ -2,7 +2,7 @@ using System;
 
 using Xamarin.Forms;
 
-namespace ZaldeNex
+namespace FlyoutPageNavigation
 {
     public partial class App : Application
     {

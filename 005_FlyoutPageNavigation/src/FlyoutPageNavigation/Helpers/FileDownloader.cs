@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 
 using System.IO;
 
-namespace ZaldeNex.Helpers
+namespace FlyoutPageNavigation.Helpers
 {
     public class FileDownloader
     {

@@ -1,7 +1,7 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace ZaldeNex
+namespace FlyoutPageNavigation
 {
     public partial class FlyoutMenuPage : ContentPage
     {

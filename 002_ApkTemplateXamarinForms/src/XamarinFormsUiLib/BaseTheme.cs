@@ -1,0 +1,8 @@
+namespace XamarinFormsUiLib
+{
+    public enum BaseTheme
+    {
+        Light,
+        Dark
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace CSharpShell.Dialogs
+{
+    public sealed class OpenFileDialog : FileDialog
+    {
+        public bool Multiselect { get; set; }
+
+        public IEnumerable<string> FileNames { get; set; }
+    }
+}

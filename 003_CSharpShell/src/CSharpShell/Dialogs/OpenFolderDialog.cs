@@ -1,0 +1,7 @@
+namespace CSharpShell.Dialogs
+{
+    public sealed class OpenFolderDialog : FileDialog
+    {
+        public string Folder { get; set; }
+    }
+}

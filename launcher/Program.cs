@@ -1,0 +1,17 @@
+// Starts the device stand-in on the installed app, as a user starts the app: it shows each screen
+// as text and takes one command per input line (tap, type, item, menu, back, quit). The app's data
+// lies in the folder given as the first argument, or in the system's temporary folder.
+using AndroidDevice;
+
+var appFolder = Path.Combine(AppContext.BaseDirectory, "app");
+var dataFolder = args.Length > 0 ? args[0] : Path.Combine(Path.GetTempPath(), "android-device");
+var device = Device.Start(appFolder, dataFolder, Console.WriteLine);
+string line;
+while (!device.Stopped && (line = Console.ReadLine()) is not null)
+{
+    device.WaitIdle();
+    device.Send(line);
+}
+device.WaitIdle();
+device.Stop();
+return device.Crash is null ? 0 : 1;

@@ -1,0 +1,110 @@
+// Stand-in for Android.Widget of Mono.Android: the widgets the code builds on, shown on the
+// device's text screen, and toasts.
+using Android.Content;
+using Android.Views;
+using AndroidDevice;
+
+namespace Android.Widget
+{
+    public class TextView : View
+    {
+        string text = string.Empty;
+
+        public TextView(Context context) : base(context) { }
+
+        public TextView(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
+
+        public TextView(Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base(context) { }
+
+        public TextView(Context context, Android.Util.IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context) { }
+
+        protected TextView(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public string Text
+        {
+            get => text;
+            set
+            {
+                text = value ?? string.Empty;
+                AfterTextChanged();
+                TextChanged?.Invoke(this, new Android.Text.TextChangedEventArgs(text));
+            }
+        }
+
+        public event EventHandler<Android.Text.TextChangedEventArgs> TextChanged;
+
+        public void Append(string value) => Text = text + value;
+
+        public virtual bool IsSuggestionsEnabled => true;
+
+        // Copy and cut put the shown text on the clipboard.
+        public virtual bool OnTextContextMenuItem(int id)
+        {
+            if (id != Android.Resource.Id.Copy && id != Android.Resource.Id.Cut)
+                return false;
+            var clipboard = (ClipboardManager)Context.GetSystemService(Context.ClipboardService);
+            clipboard.PrimaryClip = ClipData.NewPlainText("text", Text);
+            return true;
+        }
+
+        public virtual Android.Views.InputMethods.IInputConnection OnCreateInputConnection(Android.Views.InputMethods.EditorInfo outAttrs) => null;
+
+        protected virtual void OnSelectionChanged(int selStart, int selEnd) { }
+
+        private protected virtual void AfterTextChanged() { }
+
+        public override void RenderScreen(ScreenWriter w) => w.Line(Text);
+
+        public override bool ScreenTap(string target) => Text == target && PerformClick();
+    }
+
+    public class EditText : TextView
+    {
+        public EditText(Context context) : base(context) { }
+
+        public EditText(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
+
+        public EditText(Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base(context) { }
+
+        protected EditText(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        // The cursor follows the text as it is typed.
+        private protected override void AfterTextChanged() => OnSelectionChanged(Text.Length, Text.Length);
+
+        public override void RenderScreen(ScreenWriter w) => w.Line("[" + Text + "]");
+    }
+
+    public class FrameLayout : ViewGroup
+    {
+        public FrameLayout(Context context) : base(context) { }
+    }
+
+    public class RelativeLayout : ViewGroup
+    {
+        public RelativeLayout(Context context) : base(context) { }
+    }
+
+    public sealed class Scroller : Java.Lang.Object { }
+
+    public enum ToastLength
+    {
+        Short = 0,
+        Long = 1,
+    }
+
+    public sealed class Toast : Java.Lang.Object
+    {
+        readonly Context context;
+        readonly string text;
+
+        Toast(Context context, string text)
+        {
+            this.context = context;
+            this.text = text;
+        }
+
+        public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(context, text);
+
+        public void Show() => Device.Current.Notice("toast: " + text);
+    }
+}
