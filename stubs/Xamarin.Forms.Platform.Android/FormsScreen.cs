@@ -196,27 +196,31 @@ namespace Xamarin.Forms.Platform.Android
             int n = 0;
             foreach (var item in source ?? Array.Empty<object>())
             {
-                w.Line(++n + ".");
-                using (w.Indent())
+                var itemWriter = new ScreenWriter();
+                switch (show(item))
                 {
-                    switch (show(item))
-                    {
-                        case TextCell cell:
-                            w.Line(cell.Text);
-                            if (!string.IsNullOrEmpty(cell.Detail))
-                                w.Line(cell.Detail);
-                            break;
-                        case ViewCell cell:
-                            RenderView(w, cell.View);
-                            break;
-                        case View itemView:
-                            RenderView(w, itemView);
-                            break;
-                        case var other:
-                            w.Line(other?.ToString());
-                            break;
-                    }
+                    case TextCell cell:
+                        itemWriter.Line(cell.Text);
+                        if (!string.IsNullOrEmpty(cell.Detail))
+                            itemWriter.Line(cell.Detail);
+                        break;
+                    case ViewCell cell:
+                        RenderView(itemWriter, cell.View);
+                        break;
+                    case View itemView:
+                        RenderView(itemWriter, itemView);
+                        break;
+                    case var other:
+                        itemWriter.Line(other?.ToString());
+                        break;
                 }
+                // A one-line item stays on its number's line.
+                var lines = itemWriter.ToString().TrimEnd('\n').Split('\n');
+                w.Line(++n + "." + (lines.Length == 1 ? " " + lines[0] : ""));
+                if (lines.Length > 1)
+                    using (w.Indent())
+                        foreach (var line in lines)
+                            w.Line(line);
             }
         }
 

@@ -18,6 +18,7 @@ namespace AndroidDevice
         readonly List<string> notices = new();
         readonly HashSet<string> granted = new();
         string lastScreen = string.Empty;
+        Thread mainThread;
         Android.Views.IMenu openMenu;
 
         Device(string appFolder, string dataFolder)
@@ -87,13 +88,13 @@ namespace AndroidDevice
             device.Output += output;
             Current = device;
             using var ready = new ManualResetEventSlim();
-            var thread = new Thread(() => Looper.LoopMain(device.looper, device.ShowScreen, device.OnCrash))
+            device.mainThread = new Thread(() => Looper.LoopMain(device.looper, device.ShowScreen, device.OnCrash))
             {
                 Name = "main",
                 IsBackground = true,
             };
             device.looper.Queue.Enqueue(() => { ready.Set(); device.Launch(); }, 0);
-            thread.Start();
+            device.mainThread.Start();
             ready.Wait();
             return device;
         }
@@ -142,19 +143,28 @@ namespace AndroidDevice
             while (!done.Wait(50) && !Stopped) { }
         }
 
-        // Waits until the app has been quiet for a while: no message ran, no animation runs and no
-        // busy indicator turns. Returns false when the timeout passes first.
+        // Waits until the app has been quiet for a while: no message ran on the main thread, the
+        // process hardly used the processor (no work going on in the background), no animation
+        // runs and no busy indicator turns. Returns false when the timeout passes first.
         public bool WaitIdle(int timeoutMillis = 30000)
         {
+            var process = System.Diagnostics.Process.GetCurrentProcess();
             long end = System.Environment.TickCount64 + timeoutMillis;
+            long quietSince = System.Environment.TickCount64;
+            var cpu = process.TotalProcessorTime;
             while (System.Environment.TickCount64 < end)
             {
                 if (Stopped)
                     return true;
+                Thread.Sleep(50);
+                process.Refresh();
+                var used = process.TotalProcessorTime - cpu;
+                cpu = process.TotalProcessorTime;
                 long now = System.Environment.TickCount64;
-                if (now - looper.Queue.LastRun >= QuietMillis && !looper.Queue.HasDueMessages && !IsBusy())
+                if (used.TotalMilliseconds > 10 || now - looper.Queue.LastRun < QuietMillis || looper.Queue.HasDueMessages)
+                    quietSince = now;
+                else if (now - quietSince >= QuietMillis && !IsBusy())
                     return true;
-                Thread.Sleep(20);
             }
             return false;
         }
@@ -196,6 +206,7 @@ namespace AndroidDevice
             }, 0);
             done.Wait(10000);
             Finish();
+            mainThread.Join(10000);
         }
 
         void Finish()
