@@ -13,9 +13,12 @@ public class EntryPointTests
 {
     static readonly List<string> Calls = new();
 
-    public static void Record(string name) => Calls.Add(name);
+    public static class Callbacks
+    {
+        public static void Record(string name) => Calls.Add(name);
 
-    public static Task RecordLater(string name) => Task.Delay(50).ContinueWith(_ => Record(name));
+        public static Task RecordLater(string name) => Task.Delay(50).ContinueWith(_ => Record(name));
+    }
 
     static Assembly Program(string typeName, string methodName, Type returns, Type[] parameters, string callback)
     {
@@ -23,7 +26,7 @@ public class EntryPointTests
         var type = assembly.DefineDynamicModule("Program").DefineType(typeName, TypeAttributes.Public | TypeAttributes.Abstract | TypeAttributes.Sealed);
         var il = type.DefineMethod(methodName, MethodAttributes.Public | MethodAttributes.Static, returns, parameters).GetILGenerator();
         il.Emit(OpCodes.Ldstr, typeName + "." + methodName);
-        il.Emit(OpCodes.Call, typeof(EntryPointTests).GetMethod(callback));
+        il.Emit(OpCodes.Call, typeof(Callbacks).GetMethod(callback));
         il.Emit(OpCodes.Ret);
         type.CreateType();
         return assembly;
@@ -35,9 +38,9 @@ public class EntryPointTests
         Calls.Clear();
 
         // Main(string[] args) is called although no arguments are given.
-        CSharpShellExtensions.InvokeEntryPoint(Program("Demo", "Main", typeof(void), new[] { typeof(string[]) }, nameof(Record)));
+        CSharpShellExtensions.InvokeEntryPoint(Program("Demo", "Main", typeof(void), new[] { typeof(string[]) }, nameof(Callbacks.Record)));
         // An awaitable entry point is waited for.
-        CSharpShellExtensions.InvokeEntryPoint(Program("<Program>$", "<Main>$", typeof(Task), Type.EmptyTypes, nameof(RecordLater)));
+        CSharpShellExtensions.InvokeEntryPoint(Program("<Program>$", "<Main>$", typeof(Task), Type.EmptyTypes, nameof(Callbacks.RecordLater)));
 
         Assert.Equal(new[] { "Demo.Main", "<Program>$.<Main>$" }, Calls);
     }
@@ -45,7 +48,7 @@ public class EntryPointTests
     [Fact]
     public void AProgramWithoutEntryPointIsRefused()
     {
-        var program = Program("Demo", "Start", typeof(void), Type.EmptyTypes, nameof(Record));
+        var program = Program("Demo", "Start", typeof(void), Type.EmptyTypes, nameof(Callbacks.Record));
 
         var error = Assert.Throws<Exception>(() => CSharpShellExtensions.InvokeEntryPoint(program));
 

@@ -102,8 +102,9 @@ namespace Xamarin.Forms.Platform.Android
                 case NavigationPage navigation:
                     if (navigation.CurrentPage is { } current)
                     {
-                        if (NavigationPage.GetHasNavigationBar(current))
-                            w.Line((navigation.StackDepth() > 1 ? "< " : "") + "# " + current.Title);
+                        bool back = navigation.StackDepth() > 1;
+                        if (NavigationPage.GetHasNavigationBar(current) && (back || !string.IsNullOrEmpty(current.Title)))
+                            w.Line((back ? "< " : "") + "# " + current.Title);
                         RenderContent(w, current);
                     }
                     break;
