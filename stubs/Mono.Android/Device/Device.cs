@@ -84,6 +84,10 @@ namespace AndroidDevice
             // however it was loaded.
             System.Runtime.Loader.AssemblyLoadContext.Default.Resolving -= LoadedAssembly;
             System.Runtime.Loader.AssemblyLoadContext.Default.Resolving += LoadedAssembly;
+            // The app's background work may block some threads for its whole life (an entry point
+            // waits for the activity to finish); there are threads enough for the rest to go on.
+            ThreadPool.GetMinThreads(out int workers, out int io);
+            ThreadPool.SetMinThreads(Math.Max(workers, 16), io);
             var device = new Device(appFolder, dataFolder);
             device.Output += output;
             Current = device;
