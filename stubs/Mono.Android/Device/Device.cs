@@ -141,7 +141,7 @@ namespace AndroidDevice
                 Stop();
                 return;
             }
-            using var done = new ManualResetEventSlim();
+            var done = new ManualResetEventSlim();
             if (!looper.Queue.Enqueue(() => { try { Execute(line.Trim()); } finally { done.Set(); } }, 0))
                 return;
             while (!done.Wait(50) && !Stopped) { }
@@ -173,16 +173,14 @@ namespace AndroidDevice
             return false;
         }
 
+        // Asked on the main thread; a main thread that does not answer in time is busy too.
         bool IsBusy()
         {
             bool busy = false;
-            using var done = new ManualResetEventSlim();
-            long before = looper.Queue.LastRun;
+            var done = new ManualResetEventSlim();
             if (!looper.Queue.Enqueue(() => { busy = Activity?.ContentFrame.IsBusy == true; done.Set(); }, 0))
                 return false;
-            done.Wait(1000);
-            looper.Queue.LastRun = before;
-            return busy;
+            return !done.Wait(1000) || busy;
         }
 
         // Ends the app as Android does when the user leaves it for good: pause, stop, destroy.
@@ -190,7 +188,7 @@ namespace AndroidDevice
         {
             if (Stopped)
                 return;
-            using var done = new ManualResetEventSlim();
+            var done = new ManualResetEventSlim();
             looper.Queue.Enqueue(() =>
             {
                 try

@@ -70,14 +70,14 @@ namespace AndroidDevice
                     if (quit)
                         return;
                 }
-                if (next is null)
-                {
-                    ranSome = false;
-                    afterBatch();
-                    continue;
-                }
                 try
                 {
+                    if (next is null)
+                    {
+                        ranSome = false;
+                        afterBatch();
+                        continue;
+                    }
                     next();
                 }
                 catch (Exception e)
