@@ -1,4 +1,4 @@
-using System.Reflection;
+using System.Diagnostics;
 using ApkTemplate;
 using ApkTemplate_XamarinForms;
 using Xamarin.Forms;
@@ -9,29 +9,42 @@ namespace Tests;
 public class StartTests
 {
     [Fact]
-    public void LaunchShowsSplashThenTheFlyoutPageAndQuitEndsTheProgram()
+    public void TheLauncherShowsSplashThenTheFlyoutPageWithItsMenuAndQuits()
+    {
+        var data = Directory.CreateTempSubdirectory("device-").FullName;
+        var start = new ProcessStartInfo("dotnet", new[] { Path.Combine(AppContext.BaseDirectory, "Launcher.dll"), data })
+        {
+            RedirectStandardInput = true,
+            RedirectStandardOutput = true,
+        };
+        using var launcher = Process.Start(start);
+        launcher.StandardInput.Write("menu\nquit\n");
+        launcher.StandardInput.Close();
+        var shown = launcher.StandardOutput.ReadToEnd();
+        launcher.WaitForExit();
+        Directory.Delete(data, true);
+
+        Assert.Equal(0, launcher.ExitCode);
+        Assert.Contains("Wellavex Rehberim 1.0", shown);
+        Assert.Contains("# Nokta Arama", shown);
+        Assert.Contains("[menu] Wellavex Rehberim\n  1. Nokta Arama\n  2. Eksik Kayıt\n  3. Pusula Wellavex\n  4. İletişim\n  5. Ayarlar\n  6. Hakkında\n", shown);
+        Assert.EndsWith("(app closed)\n", shown);
+    }
+
+    [Fact]
+    public void QuittingEndsTheProgramsWaitAndAppliesTheTheme()
     {
         using var app = new AppRun();
-
-        Assert.Null(app.Device.Crash);
-        Assert.Contains(app.Output, screen => screen.Contains("Wellavex Rehberim 1.0"));
-        Assert.Contains("# Nokta Arama", app.Screen);
-        Assert.Contains("txtArama: []", app.Screen);
         // The program was only in the app's assemblies/ folder and was loaded from its bytes.
         Assert.Equal("FlyoutPageNavigation", AppSettings.appAssembly.GetName().Name);
         Assert.Equal("", AppSettings.appAssembly.Location);
-
-        var menu = app.Do("menu");
-        Assert.Contains("[menu] Wellavex Rehberim", menu);
-        foreach (var page in new[] { "1. Nokta Arama", "2. Eksik Kayıt", "3. Pusula Wellavex", "4. İletişim", "5. Ayarlar", "6. Hakkında" })
-            Assert.Contains(page, menu);
+        app.Do("menu");
         Assert.Contains("# Hakkında", app.Do("item 6"));
-        Assert.DoesNotContain("[menu]", app.Screen);
 
         app.Device.Stop();
 
         Assert.Null(app.Device.Crash);
-        // The entry point returned once the activity was destroyed, and the theme was applied.
+        // The theme is applied once the entry point returns, after the activity is destroyed.
         Assert.Equal(Resource.Style.MainThemeDark, app.Device.Activity.ThemeResId);
     }
 

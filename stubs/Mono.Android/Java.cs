@@ -32,8 +32,13 @@ namespace Java.Lang
 
     public static class JavaSystem
     {
-        // Ends the process, as System.exit ends the Java VM and the app with it.
-        public static void Exit(int status) => System.Environment.Exit(status);
+        // Ends the process, as System.exit ends the Java VM and the app with it; while the
+        // process is already ending there is nothing left to end.
+        public static void Exit(int status)
+        {
+            if (!AndroidDevice.Device.ProcessExiting)
+                System.Environment.Exit(status);
+        }
     }
 }
 

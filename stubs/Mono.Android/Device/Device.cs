@@ -42,6 +42,11 @@ namespace AndroidDevice
 
         public static Device Current { get; private set; }
 
+        static bool watchingExit;
+
+        // True once the process is ending.
+        internal static bool ProcessExiting { get; private set; }
+
         public string AppFolder { get; }
         public string DataFolder { get; }
         public string PackageName { get; }
@@ -84,6 +89,11 @@ namespace AndroidDevice
             // however it was loaded.
             System.Runtime.Loader.AssemblyLoadContext.Default.Resolving -= LoadedAssembly;
             System.Runtime.Loader.AssemblyLoadContext.Default.Resolving += LoadedAssembly;
+            if (!watchingExit)
+            {
+                watchingExit = true;
+                AppDomain.CurrentDomain.ProcessExit += (s, e) => ProcessExiting = true;
+            }
             // The app's background work may block some threads for its whole life (an entry point
             // waits for the activity to finish); there are threads enough for the rest to go on.
             ThreadPool.GetMinThreads(out int workers, out int io);
