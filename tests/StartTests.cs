@@ -1,7 +1,6 @@
 using System.Diagnostics;
 using ApkTemplate;
 using ApkTemplate_XamarinForms;
-using Xamarin.Forms;
 using Xunit;
 
 namespace Tests;

@@ -102,7 +102,7 @@ namespace Xamarin.Forms.Platform.Android
                 case NavigationPage navigation:
                     if (navigation.CurrentPage is { } current)
                     {
-                        bool back = navigation.StackDepth() > 1;
+                        bool back = navigation.Navigation.NavigationStack.Count > 1;
                         if (NavigationPage.GetHasNavigationBar(current) && (back || !string.IsNullOrEmpty(current.Title)))
                             w.Line((back ? "< " : "") + "# " + current.Title);
                         RenderContent(w, current);
@@ -389,10 +389,5 @@ namespace Xamarin.Forms.Platform.Android
             modal.Navigation.PopModalAsync();
             return true;
         }
-    }
-
-    static class NavigationPageExtensions
-    {
-        public static int StackDepth(this NavigationPage navigation) => navigation.Navigation.NavigationStack.Count;
     }
 }
