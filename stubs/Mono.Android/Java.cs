@@ -8,13 +8,8 @@ namespace Java.Lang
         string ToString();
     }
 
-    public class Object : IDisposable
+    public class Object
     {
-        public Object() { }
-
-        public Object(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) { }
-
-        public virtual void Dispose() { }
     }
 
     public sealed class String : Object, ICharSequence

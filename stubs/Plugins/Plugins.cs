@@ -20,31 +20,23 @@ namespace Plugin.Permissions.Abstractions
 {
     public enum Permission
     {
-        Unknown,
         Calendar,
         Camera,
         Contacts,
         Location,
         Microphone,
         Phone,
-        Photos,
-        Reminders,
         Sensors,
         Sms,
         Storage,
         Speech,
-        LocationAlways,
-        LocationWhenInUse,
         MediaLibrary,
     }
 
     public enum PermissionStatus
     {
         Denied,
-        Disabled,
         Granted,
-        Restricted,
-        Unknown,
     }
 }
 
@@ -119,7 +111,6 @@ namespace Plugin.Messaging
         IList<string> Recipients { get; }
         string Subject { get; }
         string Message { get; }
-        bool IsHtml { get; }
     }
 
     public interface IEmailTask
@@ -179,7 +170,6 @@ namespace Plugin.Messaging
         public EmailMessageBuilder BodyAsHtml(string htmlBody)
         {
             message.Message = htmlBody;
-            message.IsHtml = true;
             return this;
         }
 
@@ -190,7 +180,6 @@ namespace Plugin.Messaging
             public IList<string> Recipients { get; } = new List<string>();
             public string Subject { get; set; }
             public string Message { get; set; }
-            public bool IsHtml { get; set; }
         }
     }
 }

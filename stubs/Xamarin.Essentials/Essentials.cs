@@ -59,8 +59,6 @@ namespace Xamarin.Essentials
             });
             return result.Task;
         }
-
-        public static Task InvokeOnMainThreadAsync(Func<Task> funcTask) => InvokeOnMainThreadAsync<Task>(funcTask).Unwrap();
     }
 
     public static class AppInfo
@@ -123,7 +121,6 @@ namespace Xamarin.Essentials
 
     public class PickOptions
     {
-        public string PickerTitle { get; set; }
     }
 
     public class FileResult
@@ -144,10 +141,11 @@ namespace Xamarin.Essentials
         // The device's picker asks for a path on the text screen; null when the user cancels.
         public static async Task<FileResult> PickAsync(PickOptions options = null)
         {
-            var path = await Device.Current.AskAsync(options?.PickerTitle ?? "Pick a file", "path");
+            var path = await Device.Current.AskAsync("Pick a file", "path");
             return string.IsNullOrEmpty(path) ? null : new FileResult(path);
         }
     }
 
+    // Named by a using static directive of a page; nothing of it is called.
     public static class Permissions { }
 }

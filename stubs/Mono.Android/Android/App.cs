@@ -161,16 +161,12 @@ namespace Android.App
 
     public enum StartCommandResult
     {
-        NotSticky = 2,
-        RedeliverIntent = 3,
         Sticky = 1,
     }
 
     [Flags]
     public enum StartCommandFlags
     {
-        Redelivery = 1,
-        Retry = 2,
     }
 
     public class Notification : Java.Lang.Object

@@ -9,7 +9,6 @@ namespace Android.Content
     {
         public const string ClipboardService = "clipboard";
         public const string NotificationService = "notification";
-        public const string LayoutInflaterService = "layout_inflater";
 
         internal abstract Device Device { get; }
 
@@ -55,9 +54,7 @@ namespace Android.Content
 
     public sealed class ComponentName : Java.Lang.Object
     {
-        internal ComponentName(string className) { ClassName = className; }
-
-        public string ClassName { get; }
+        internal ComponentName() { }
     }
 
     // The app's services as the device runs them: one instance per class, on the main thread.
@@ -79,7 +76,7 @@ namespace Android.Content
                 }
                 service.OnStartCommand(intent, 0, ++startId);
             });
-            return new ComponentName(type.FullName);
+            return new ComponentName();
         }
 
         internal static bool Stop(Intent intent)
@@ -195,17 +192,12 @@ namespace Android.Content.PM
 
     public enum LaunchMode
     {
-        Multiple = 0,
-        SingleTop = 1,
         SingleTask = 2,
-        SingleInstance = 3,
     }
 
     public enum ScreenOrientation
     {
         Unspecified = -1,
-        Landscape = 0,
-        Portrait = 1,
     }
 
     public enum Permission
@@ -222,9 +214,7 @@ namespace Android.Content.PM
 
     public sealed class PackageInfo : Java.Lang.Object
     {
-        public string PackageName { get; internal set; }
         public string VersionName { get; internal set; }
-        public long LongVersionCode { get; internal set; }
         public IList<string> RequestedPermissions { get; internal set; }
     }
 
@@ -237,9 +227,7 @@ namespace Android.Content.PM
 
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags) => new PackageInfo
         {
-            PackageName = device.PackageName,
             VersionName = device.VersionName,
-            LongVersionCode = device.VersionCode,
             // As on Android, null when the manifest requests no permission or none was asked for.
             RequestedPermissions = flags.HasFlag(PackageInfoFlags.Permissions) && device.RequestedPermissions.Count > 0
                 ? device.RequestedPermissions.ToList()

@@ -70,12 +70,7 @@ namespace Android.Text
 
     public sealed class SpannableStringBuilder : Java.Lang.Object { }
 
-    public class TextChangedEventArgs : EventArgs
-    {
-        public TextChangedEventArgs(IEnumerable<char> text) { Text = text; }
-
-        public IEnumerable<char> Text { get; }
-    }
+    public class TextChangedEventArgs : EventArgs { }
 }
 
 namespace Android.Util
@@ -145,7 +140,6 @@ namespace Android.Media
     public enum AudioTrackMode
     {
         Static = 0,
-        Stream = 1,
     }
 
     // Plays 16-bit mono PCM by writing it as a WAV file under the app's data folder.

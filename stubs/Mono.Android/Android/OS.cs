@@ -10,13 +10,7 @@ namespace Android.OS
 
     public enum BuildVersionCodes
     {
-        Kitkat = 19,
-        N = 24,
         O = 26,
-        P = 28,
-        Q = 29,
-        R = 30,
-        S = 31,
         Tiramisu = 33,
     }
 
@@ -76,7 +70,6 @@ namespace Android.OS
     public static class Environment
     {
         public const string DirectoryDocuments = "Documents";
-        public const string DirectoryDownloads = "Download";
 
         public static Java.IO.File ExternalStorageDirectory => new Java.IO.File(Device.Current.ExternalStorage);
 

@@ -13,8 +13,6 @@ namespace Android.Views
     public enum ViewStates
     {
         Visible = 0,
-        Invisible = 4,
-        Gone = 8,
     }
 
     public interface IViewParent { }
@@ -22,12 +20,6 @@ namespace Android.Views
     public class View : Java.Lang.Object
     {
         public View(Context context) { Context = context; }
-
-        public View(Context context, Android.Util.IAttributeSet attrs) : this(context) { }
-
-        public View(Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : this(context) { }
-
-        public View(Context context, Android.Util.IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this(context) { }
 
         protected View(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) { }
 
@@ -40,8 +32,6 @@ namespace Android.Views
         public ViewStates Visibility { get; set; }
 
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
-
-        public Java.Lang.Object Tag { get; set; }
 
         public event EventHandler Click;
 
@@ -83,14 +73,6 @@ namespace Android.Views
         readonly List<View> children = new();
 
         public ViewGroup(Context context) : base(context) { }
-
-        public ViewGroup(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
-
-        public ViewGroup(Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base(context) { }
-
-        public ViewGroup(Context context, Android.Util.IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context) { }
-
-        protected ViewGroup(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public int ChildCount => children.Count;
 
@@ -172,8 +154,6 @@ namespace Android.Views
     public enum ShowAsAction
     {
         Never = 0,
-        IfRoom = 1,
-        Always = 2,
     }
 
     public interface IMenuItem

@@ -27,7 +27,7 @@ namespace Android.Widget
             {
                 text = value ?? string.Empty;
                 AfterTextChanged();
-                TextChanged?.Invoke(this, new Android.Text.TextChangedEventArgs(text));
+                TextChanged?.Invoke(this, new Android.Text.TextChangedEventArgs());
             }
         }
 

@@ -15,7 +15,6 @@ namespace AndroidDevice
         const int QuietMillis = 250;
 
         readonly Looper looper = new Looper();
-        readonly List<string> notices = new();
         readonly HashSet<string> granted = new();
         string lastScreen = string.Empty;
         Thread mainThread;
@@ -27,7 +26,6 @@ namespace AndroidDevice
             var manifest = XDocument.Load(Path.Combine(AppFolder, "AndroidManifest.xml")).Root;
             PackageName = (string)manifest.Attribute("package");
             VersionName = (string)manifest.Attribute(AndroidNs + "versionName");
-            VersionCode = (int?)manifest.Attribute(AndroidNs + "versionCode") ?? 0;
             RequestedPermissions = manifest.Elements("uses-permission")
                 .Select(x => (string)x.Attribute(AndroidNs + "name")).ToList();
             LauncherActivity = manifest.Descendants("activity")
@@ -51,7 +49,6 @@ namespace AndroidDevice
         public string DataFolder { get; }
         public string PackageName { get; }
         public string VersionName { get; }
-        public int VersionCode { get; }
         public IReadOnlyList<string> RequestedPermissions { get; }
         internal string LauncherActivity { get; }
         internal string DataDir { get; }
@@ -63,7 +60,7 @@ namespace AndroidDevice
         internal List<Dialog> Dialogs { get; } = new();
 
         // The device clipboard's text.
-        public string ClipboardText { get; internal set; }
+        internal string ClipboardText { get; set; }
 
         // The exception that stopped the app, if one did.
         public Exception Crash { get; private set; }
@@ -75,9 +72,6 @@ namespace AndroidDevice
 
         // The screen as last shown.
         public string Screen => lastScreen;
-
-        // Toasts, intents handed to other apps and similar notices, in order.
-        public IReadOnlyList<string> Notices { get { lock (notices) return notices.ToList(); } }
 
         internal static Handler MainHandler => new Handler(Looper.MainLooper);
 
@@ -250,13 +244,8 @@ namespace AndroidDevice
             Finish();
         }
 
-        // A passing message: shown once in the output and kept in Notices.
-        internal void Notice(string text)
-        {
-            lock (notices)
-                notices.Add(text);
-            Write("~ " + text);
-        }
+        // A passing message (a toast, what is handed to another app): shown once in the output.
+        internal void Notice(string text) => Write("~ " + text);
 
         void Write(string text) => Output?.Invoke(text);
 
