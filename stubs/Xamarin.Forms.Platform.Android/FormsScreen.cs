@@ -74,7 +74,7 @@ namespace Xamarin.Forms.Platform.Android
             var root = shown.FirstOrDefault();
             if (root is not null)
                 RenderPage(w, root);
-            foreach (var alert in alerts.Where(a => !a.Result.Task.IsCompleted).ToList())
+            foreach (var alert in alerts)
             {
                 w.Line("[alert] " + alert.Title);
                 using (w.Indent())
@@ -164,11 +164,8 @@ namespace Xamarin.Forms.Platform.Android
                 case WebView web:
                     w.Line(Named(web, "web " + (web.Source as UrlWebViewSource)?.Url));
                     break;
-                case ListView list:
-                    RenderItems(w, list.ItemsSource, item => ListCell(list, item));
-                    break;
-                case ItemsView items:
-                    RenderItems(w, items.ItemsSource, item => ItemView(items, item));
+                case ListView or ItemsView:
+                    RenderItems(w, view);
                     break;
                 case CheckBox check:
                     w.Line(Named(check, check.IsChecked ? "[x]" : "[ ]"));
@@ -192,13 +189,13 @@ namespace Xamarin.Forms.Platform.Android
             }
         }
 
-        void RenderItems(ScreenWriter w, System.Collections.IEnumerable source, Func<object, object> show)
+        void RenderItems(ScreenWriter w, View list)
         {
             int n = 0;
-            foreach (var item in source ?? Array.Empty<object>())
+            foreach (var item in Items(list))
             {
                 var itemWriter = new ScreenWriter();
-                switch (show(item))
+                switch (ItemShown(list, item))
                 {
                     case TextCell cell:
                         itemWriter.Line(cell.Text);
@@ -225,21 +222,32 @@ namespace Xamarin.Forms.Platform.Android
             }
         }
 
+        // The items of a ListView or an ItemsView (a CollectionView).
+        static List<object> Items(View list) =>
+            (list is ListView listView ? listView.ItemsSource : ((ItemsView)list).ItemsSource)?.Cast<object>().ToList() ?? new List<object>();
+
         // The cell or view an item is shown with, made from the list's item template.
-        static object ListCell(ListView list, object item) => Template(list.ItemTemplate, item, list);
-
-        static object ItemView(ItemsView items, object item) => Template(items.ItemTemplate, item, items);
-
-        static object Template(DataTemplate template, object item, BindableObject container)
+        static object ItemShown(View list, object item)
         {
+            var template = list is ListView listView ? listView.ItemTemplate : ((ItemsView)list).ItemTemplate;
             if (template is DataTemplateSelector selector)
-                template = selector.SelectTemplate(item, container);
+                template = selector.SelectTemplate(item, list);
             if (template?.CreateContent() is not BindableObject content)
                 return item;
             content.BindingContext = item;
-            if (content is Element element && container is Element parent)
-                element.Parent = parent;
+            if (content is Element element)
+                element.Parent = list;
             return content;
+        }
+
+        // Closes the oldest open alert with the given answer; false when none is open.
+        bool Answer(Func<AlertArguments, bool?> choose)
+        {
+            if (alerts.FirstOrDefault() is not { } alert || choose(alert) is not bool accepted)
+                return false;
+            alerts.Remove(alert);
+            alert.Result.TrySetResult(accepted);
+            return true;
         }
 
         IEnumerable<View> Views(View view)
@@ -257,14 +265,8 @@ namespace Xamarin.Forms.Platform.Android
         {
             if (ChildCount > 0)
                 return base.ScreenTap(target);
-            if (alerts.FirstOrDefault(a => !a.Result.Task.IsCompleted) is { } alert)
-            {
-                if (target != alert.Accept && target != alert.Cancel)
-                    return false;
-                alerts.Remove(alert);
-                alert.Result.TrySetResult(target == alert.Accept);
-                return true;
-            }
+            if (alerts.Count > 0)
+                return Answer(alert => target == alert.Accept ? true : target == alert.Cancel ? false : null);
             if (shown.SelectMany(p => p.ToolbarItems).FirstOrDefault(i => i.Text == target) is IMenuItemController toolbarItem)
             {
                 toolbarItem.Activate();
@@ -321,19 +323,17 @@ namespace Xamarin.Forms.Platform.Android
             if (ChildCount > 0)
                 return base.ScreenItem(number, target);
             // The menu of a presented flyout lies over the detail and takes the pick first.
-            var lists = ShownViews().Where(v => v is ListView || v is ItemsView).ToList();
             var presented = shown.OfType<FlyoutPage>().Where(f => f.IsPresented).Select(f => f.Flyout).OfType<ContentPage>().FirstOrDefault();
-            if (presented is not null)
-                lists = Views(presented.Content).Where(v => v is ListView || v is ItemsView).ToList();
-            foreach (var list in lists)
+            var views = presented is not null ? Views(presented.Content) : ShownViews();
+            foreach (var list in views.Where(v => v is ListView or ItemsView).ToList())
             {
-                var source = (list is ListView l ? l.ItemsSource : ((ItemsView)list).ItemsSource)?.Cast<object>().ToList();
-                if (source is null || number < 1 || number > source.Count)
+                var items = Items(list);
+                if (number < 1 || number > items.Count)
                     continue;
-                var item = source[number - 1];
+                var item = items[number - 1];
                 if (target is not null)
                 {
-                    var shownItem = list is ListView listView ? ListCell(listView, item) : ItemView((ItemsView)list, item);
+                    var shownItem = ItemShown(list, item);
                     var root = shownItem is ViewCell cell ? cell.View : shownItem as View;
                     return Tap(Views(root), target);
                 }
@@ -368,12 +368,8 @@ namespace Xamarin.Forms.Platform.Android
         // navigation stack; false when there is nothing to go back from.
         public bool Back()
         {
-            if (alerts.FirstOrDefault(a => !a.Result.Task.IsCompleted) is { } alert)
-            {
-                alerts.Remove(alert);
-                alert.Result.TrySetResult(false);
+            if (Answer(alert => false))
                 return true;
-            }
             if (shown.OfType<FlyoutPage>().FirstOrDefault(f => f.IsPresented) is { } flyout)
             {
                 flyout.IsPresented = false;
