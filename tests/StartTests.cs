@@ -7,27 +7,47 @@ namespace Tests;
 
 public class StartTests
 {
-    [Fact]
-    public void TheLauncherShowsSplashThenTheFlyoutPageWithItsMenuAndQuits()
+    // Runs the launcher as a user starts it, with the given lines as input; gives what it showed.
+    static string RunLauncher(string data, string input)
     {
-        var data = Directory.CreateTempSubdirectory("device-").FullName;
         var start = new ProcessStartInfo("dotnet", new[] { Path.Combine(AppContext.BaseDirectory, "Launcher.dll"), data })
         {
             RedirectStandardInput = true,
             RedirectStandardOutput = true,
         };
         using var launcher = Process.Start(start);
-        launcher.StandardInput.Write("menu\nquit\n");
+        launcher.StandardInput.Write(input);
         launcher.StandardInput.Close();
         var shown = launcher.StandardOutput.ReadToEnd();
         launcher.WaitForExit();
+        Assert.Equal(0, launcher.ExitCode);
+        return shown;
+    }
+
+    [Fact]
+    public void TheLauncherShowsSplashThenTheFlyoutPageWithItsMenuAndQuits()
+    {
+        var data = Directory.CreateTempSubdirectory("device-").FullName;
+        var shown = RunLauncher(data, "menu\nquit\n");
         Directory.Delete(data, true);
 
-        Assert.Equal(0, launcher.ExitCode);
         Assert.Contains("Wellavex Rehberim 1.0", shown);
         Assert.Contains("# Nokta Arama", shown);
         Assert.Contains("[menu] Wellavex Rehberim\n  1. Nokta Arama\n  2. Eksik Kayıt\n  3. Pusula Wellavex\n  4. İletişim\n  5. Ayarlar\n  6. Hakkında\n", shown);
         Assert.EndsWith("(app closed)\n", shown);
+    }
+
+    [Fact]
+    public void BackOnTheFirstPageEndsTheAppAndTheNextStartKeepsItsState()
+    {
+        var data = Directory.CreateTempSubdirectory("device-").FullName;
+        var first = RunLauncher(data, "type txtArama abc\nback\n");
+        var second = RunLauncher(data, "quit\n");
+        Directory.Delete(data, true);
+
+        Assert.EndsWith("(app closed)\n", first);
+        Assert.DoesNotContain("has stopped", second);
+        Assert.Contains("txtArama: [ABC]", second);
     }
 
     [Fact]

@@ -188,10 +188,14 @@ namespace AndroidDevice
         }
 
         // Ends the app as Android does when the user leaves it for good: pause, stop, destroy.
+        // Returns once the main thread has done all the app left for it (saving its state).
         public void Stop()
         {
             if (Stopped)
+            {
+                mainThread.Join(10000);
                 return;
+            }
             var done = new ManualResetEventSlim();
             looper.Queue.Enqueue(() =>
             {
