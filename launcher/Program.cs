@@ -1,9 +1,10 @@
 // Starts the device stand-in on the installed app, as a user starts the app: it shows each screen
 // as text and takes one command per input line (tap, type, item, menu, back, quit). The app's data
-// lies in the folder given as the first argument, or in the system's temporary folder.
+// lies in the folder given as the first argument, or in the system's temporary folder. A second
+// argument names an example program, whose app folder the build lays out in examples/<name>.
 using AndroidDevice;
 
-var appFolder = Path.Combine(AppContext.BaseDirectory, "app");
+var appFolder = Path.Combine(AppContext.BaseDirectory, args.Length > 1 ? Path.Combine("examples", args[1]) : "app");
 var dataFolder = args.Length > 0 ? args[0] : Path.Combine(Path.GetTempPath(), "android-device");
 var device = Device.Start(appFolder, dataFolder, Console.WriteLine);
 string line;
