@@ -23,6 +23,17 @@ namespace NativeUiLib
 
         public static event Action<int, Result, Intent> ActivityResult;
 
+        /// <summary>
+        /// Makes layout the activity's content with the given title (null keeps the title). The
+        /// activity swaps it in on the UI thread and from then on builds its options menu from
+        /// OptionsMenu and passes activity results here.
+        /// </summary>
+        public static void ShowLayout(Android.Views.View layout, string title = null)
+        {
+            ContentLayout = layout;
+            ((dynamic)Context).StartNativeUi(title);
+        }
+
         public static void RunOnUiThread(Action action) => ((Activity)Context).RunOnUiThread(action);
 
         public static void RaiseActivityResultEvent(int requestCode, Result resultCode, Intent data) => ActivityResult?.Invoke(requestCode, resultCode, data);

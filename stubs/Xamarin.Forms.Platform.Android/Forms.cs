@@ -53,6 +53,14 @@ namespace Xamarin.Forms.Platform.Android
 
         public static int ToolbarResource { get; set; }
 
+        // As on Android, the content starts as an empty layout until an application is loaded;
+        // native content can be put in it (its first child) instead.
+        protected override void OnCreate(global::Android.OS.Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetContentView(new global::Android.Widget.RelativeLayout(this));
+        }
+
         protected void LoadApplication(Application application)
         {
             this.application = application ?? throw new ArgumentNullException(nameof(application));

@@ -197,6 +197,8 @@ namespace ApkTemplate_XamarinForms
             CrossCurrentActivity.Current.Activity = this;
 
             Ui.Activity = this;
+            // Native layouts made before the program shows them are made in this activity.
+            NativeUi.Context = this;
             // Console keeps the activity in a private static field set by reflection. If the field
             // is renamed, GetValue... rather SetValue, throws a NullReferenceException here and
             // OnCreate fails.

@@ -137,6 +137,15 @@ namespace Android.App
         public T FindViewById<T>(int id) where T : View => FindViewById(id) as T;
 
         public void RequestPermissions(string[] permissions, int requestCode) => Device.RequestPermissions(this, permissions, requestCode);
+
+        // Another app answers the intent: the device asks on the text screen for what it gives
+        // back (an address), and the activity gets it as its result; Cancel or Back gives none.
+        public async void StartActivityForResult(Intent intent, int requestCode)
+        {
+            var answer = await Device.AskAsync(intent.Describe(), "result");
+            RunOnUiThread(() => OnActivityResult(requestCode, answer is null ? Result.Canceled : Result.Ok,
+                answer is null ? null : new Intent(null, Android.Net.Uri.Parse(answer))));
+        }
     }
 
     public class Service : ContextWrapper

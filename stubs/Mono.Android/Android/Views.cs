@@ -68,7 +68,7 @@ namespace Android.Views
         public virtual bool IsBusy => false;
     }
 
-    public class ViewGroup : View, IViewParent
+    public partial class ViewGroup : View, IViewParent
     {
         readonly List<View> children = new();
 

@@ -74,12 +74,12 @@ namespace Android.Widget
         public override void RenderScreen(ScreenWriter w) => w.Line("[" + Text + "]");
     }
 
-    public class FrameLayout : ViewGroup
+    public partial class FrameLayout : ViewGroup
     {
         public FrameLayout(Context context) : base(context) { }
     }
 
-    public class RelativeLayout : ViewGroup
+    public partial class RelativeLayout : ViewGroup
     {
         public RelativeLayout(Context context) : base(context) { }
     }
