@@ -73,6 +73,9 @@ public class NativeUiTests
         app.Do("tap Tap me");
 
         Assert.EndsWith("[menu]\n  (Reset)\n", app.Do("menu"));
+        // The menu key closes the open menu.
+        Assert.DoesNotContain("[menu]", app.Do("menu"));
+        app.Do("menu");
         Assert.Equal(Shown, app.Do("tap Reset"));
     }
 

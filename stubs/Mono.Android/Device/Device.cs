@@ -324,6 +324,11 @@ namespace AndroidDevice
 
         bool Menu()
         {
+            if (openMenu is not null)
+            {
+                openMenu = null;
+                return true;
+            }
             if (Activity.ContentFrame.ScreenMenu())
                 return true;
             var menu = new Android.Views.Menu();
