@@ -1,5 +1,5 @@
-// Stand-in for Android.App of Mono.Android: activities with their lifecycle on the device, the
-// application context, services, dialogs and notifications.
+// Stand-in for Android.App of Mono.Android: activities with their lifecycle on the device (and the
+// results other apps give them), the application context, services, dialogs and notifications.
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
