@@ -15,7 +15,11 @@ public class NativeUiTests
     {
         // One process runs every app of the tests; on the device each app has its own.
         NativeUi.OptionsMenu.OptionsMenuItems.Clear();
-        return new AppRun(Path.Combine(AppContext.BaseDirectory, "examples", "NativeUiExample"));
+        var app = new AppRun(Path.Combine(AppContext.BaseDirectory, "examples", "NativeUiExample"));
+        // On a busy machine the program may show its screen after the app first went quiet.
+        for (int i = 0; i < 300 && !app.Screen.StartsWith("=== Native UI"); i++)
+            app.Device.WaitIdle(100);
+        return app;
     }
 
     const string Shown = "=== Native UI ===\nLinear: a counter\nTaps: 0\n(Tap me)\nFrame: centred text\nRelative: no file picked\n(Pick a file)\nAbsolute: at the top left\nLayout | Kind\nTable | rows of cells\n";
