@@ -50,7 +50,8 @@ namespace AndroidSimpleViewTabs{
         int lastClickedIndex;
 
 
-        public SimpleAndroidTabsBuilder(Context context, bool autoVerticalScroll=true,bool tabDivider=false,int tabTextSizeSp=0, bool bottomTabs=false){
+        public SimpleAndroidTabsBuilder(Context context, bool autoVerticalScroll=true,bool tabDivider=false,int tabTextSizeSp=0, bool bottomTabs=false, bool allowFlingToChangeTab=false){
+            _allowFlingToChangeTab=allowFlingToChangeTab;
             _tabDivider=tabDivider;
             _tabTextSizeSp=tabTextSizeSp;
             _context = context;
@@ -61,9 +62,10 @@ namespace AndroidSimpleViewTabs{
             TabLayout.SetPadding(0,0,0,0);
             TabLayout.SetPaddingRelative(0,0,0,0);
             // Selecting a tab in the strip, by touch or code, routes through ChangeTab to swap the
-            // visible content.
+            // visible content, unless ChangeTab itself selected it.
             TabLayout.TabSelected+=(s,e)=>{
-                ChangeTab(e.Tab.Position);
+                if (e.Tab.Position != CurrentTabIndex)
+                    ChangeTab(e.Tab.Position);
             };
         }
 
@@ -167,6 +169,7 @@ namespace AndroidSimpleViewTabs{
         public SimpleTab AddTab(SimpleTab tab) {
             // Tabs added before Build are only stored; Build creates their views later.
             tab.builder=this;
+            tab.Index = tabs.Count;
             tabs.Add(tab);
             // After Build the title and content views are created at once so the layout stays in
             // step.
@@ -182,6 +185,9 @@ namespace AndroidSimpleViewTabs{
                 }
                 // Null is added for tabs without content to keep index alignment with tabs.
                 tabContentViews.Add(container);
+                // A first tab (after all were removed) is shown once its content is in place.
+                if (tabs.Count == 1)
+                    ChangeTab(0);
                 setCustomTab();
                 //setting the tab height after it's been shown
                 finalLayout.PostDelayed(() => {
@@ -597,6 +603,9 @@ namespace AndroidSimpleViewTabs{
             // -1 comes from IndexOf on an unknown tab and is ignored.
             if (index == -1)
                 return;
+            // Set before Select, so the TabSelected it raises does not change the tab a second time.
+            CurrentTabIndex = index;
+            lastClickedIndex = index;
             // Selecting only when the position differs stops the TabSelected handler from calling
             // back in a loop.
             if(TabLayout.SelectedTabPosition != index) {
@@ -608,7 +617,6 @@ namespace AndroidSimpleViewTabs{
                     tabContentViews[i].Visibility = i == index ? ViewStates.Visible : ViewStates.Gone;
                 }
             }
-            CurrentTabIndex = index;
             if (TabChanged != null && raiseChangEvent) {
                 TabChanged(this, tabs[index]);
             }

@@ -5,7 +5,7 @@ using AndroidDevice;
 
 namespace Android.Content
 {
-    public abstract class Context : Java.Lang.Object
+    public abstract partial class Context : Java.Lang.Object
     {
         public const string ClipboardService = "clipboard";
         public const string NotificationService = "notification";
@@ -30,6 +30,7 @@ namespace Android.Content
         {
             ClipboardService => new ClipboardManager(Device),
             NotificationService => new Android.App.NotificationManager(),
+            LayoutInflaterService => new Android.Views.LayoutInflater(this),
             _ => null,
         };
 

@@ -75,7 +75,10 @@ namespace Android.Text
 
 namespace Android.Util
 {
-    public interface IAttributeSet { }
+    public interface IAttributeSet
+    {
+        string GetAttributeValue(string namespaceUri, string name);
+    }
 }
 
 namespace Android.InputMethodServices
@@ -109,6 +112,9 @@ namespace Android.Graphics
         public byte G { get; }
         public byte B { get; }
         public byte A { get; }
+
+        public static Color DarkGray => new Color(0x44, 0x44, 0x44, 0xFF);
+        public static Color LightGray => new Color(0xCC, 0xCC, 0xCC, 0xFF);
     }
 }
 

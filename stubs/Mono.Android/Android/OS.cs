@@ -10,7 +10,9 @@ namespace Android.OS
 
     public enum BuildVersionCodes
     {
+        Kitkat = 19,
         O = 26,
+        P = 28,
         Tiramisu = 33,
     }
 

@@ -6,7 +6,7 @@ using AndroidDevice;
 
 namespace Android.Widget
 {
-    public class TextView : View
+    public partial class TextView : View
     {
         string text = string.Empty;
 
@@ -77,6 +77,17 @@ namespace Android.Widget
     public class FrameLayout : ViewGroup
     {
         public FrameLayout(Context context) : base(context) { }
+
+        public FrameLayout(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
+
+        protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(LayoutParams.MatchParent, LayoutParams.MatchParent);
+
+        public new class LayoutParams : MarginLayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height) { }
+
+            public GravityFlags Gravity { get; set; } = (GravityFlags)(-1);
+        }
     }
 
     public class RelativeLayout : ViewGroup

@@ -1,6 +1,6 @@
 // The device stand-in: it installs the app from an app folder (an unpacked APK), runs the main
 // thread, starts the launcher activity as Android does, shows the screen as indented text after
-// each change and takes the user's commands (tap, type, item, menu, back, quit).
+// each change and takes the user's commands (tap, hold, swipe, type, item, menu, back, quit).
 using System.Reflection;
 using System.Text;
 using System.Xml.Linq;
@@ -301,6 +301,8 @@ namespace AndroidDevice
                 "back" => Back(),
                 "menu" => Menu(),
                 "tap" => Tap(rest),
+                "hold" => Hold(rest),
+                "swipe" => Swipe(rest),
                 "type" => TypeText(rest),
                 "item" => Item(rest),
                 _ => false,
