@@ -2,7 +2,8 @@
 // A layout id is looked up in the Resource classes of the app and its libraries (the generated
 // Resource.Layout fields), and its XML read from res/layout/<name>.xml of the app folder; each
 // element is made through its (Context, IAttributeSet) constructor, and an android:id="@+id/x"
-// takes the value of Resource.Id.x of the same Resource class.
+// takes the value of Resource.Id.x of the same Resource class. A child's layout_width and
+// layout_height become its layout parameters; other attributes do not change the text screen.
 using System.Reflection;
 using System.Xml.Linq;
 using Android.Content;
@@ -11,7 +12,7 @@ namespace Android.Views
 {
     public class LayoutInflater : Java.Lang.Object
     {
-        internal const string AndroidNamespace = "http://schemas.android.com/apk/res/android";
+        const string AndroidNamespace = "http://schemas.android.com/apk/res/android";
 
         readonly Context context;
 

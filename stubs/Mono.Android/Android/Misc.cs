@@ -75,10 +75,7 @@ namespace Android.Text
 
 namespace Android.Util
 {
-    public interface IAttributeSet
-    {
-        string GetAttributeValue(string namespaceUri, string name);
-    }
+    public interface IAttributeSet { }
 }
 
 namespace Android.InputMethodServices

@@ -242,15 +242,13 @@ namespace Android.Widget
 
         public GravityFlags Gravity { get; set; }
 
-        public bool AllCaps { get; private set; }
-
-        public bool SingleLine { get; private set; }
+        bool allCaps, singleLine;
 
         public void SetTextSize(ComplexUnitType unit, float size) => TextSize = TypedValue.ApplyDimension(unit, size, Context.Resources.DisplayMetrics);
 
-        public void SetAllCaps(bool allCaps) => AllCaps = allCaps;
+        public void SetAllCaps(bool allCaps) => this.allCaps = allCaps;
 
-        public void SetSingleLine(bool singleLine) => SingleLine = singleLine;
+        public void SetSingleLine(bool singleLine) => this.singleLine = singleLine;
 
         public override bool ScreenHold(string target) => Text == target && PerformLongClick();
     }
@@ -289,11 +287,7 @@ namespace Android.Widget
     {
         public LinearLayout(Context context) : base(context) { }
 
-        public LinearLayout(Context context, Android.Util.IAttributeSet attrs) : base(context)
-        {
-            if (attrs?.GetAttributeValue(LayoutInflater.AndroidNamespace, "orientation") == "vertical")
-                Orientation = Orientation.Vertical;
-        }
+        public LinearLayout(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
 
         public Orientation Orientation { get; set; }
 
