@@ -16,7 +16,7 @@ public static class Program
             tabs.TabChanged += (s, tab) => Toast.MakeText(activity, "tab changed to " + tab.Text, ToastLength.Short).Show();
             tabs.TabLongClick += (s, tab) => Toast.MakeText(activity, "long click on " + tab.Text, ToastLength.Short).Show();
             tabs.AddTab(new TextView(activity) { Text = "First page" }, "One");
-            tabs.AddTab(new TextView(activity) { Text = "Second page" }, "Two");
+            tabs.AddTab(new SimpleTab { Content = new TextView(activity) { Text = "Second page" }, Text = "Two" });
             activity.SetContentView(tabs.Build());
 
             var third = new LinearLayout(activity) { Orientation = Orientation.Vertical };
