@@ -1,10 +1,10 @@
 // Stand-in for the parts of Mono.Android and Material Components that the tab view library
-// (AndroidSimpleViewTabs) calls: Material's TabLayout with its inner strip of tab views, linear
-// and scroll layouts, buttons, images, padding, backgrounds and long clicks of views, touch
-// events and the gesture detector that finds a fling in them, display metrics and dimensions,
-// styled attributes, and the colour, layer and bitmap drawables. On the text screen a TabLayout
-// is one line of tab titles, the selected one between stars; a long press reaches a view through
-// ScreenHold and a swipe through ScreenSwipe.
+// (AndroidSimpleViewTabs) calls: Material's TabLayout with its inner strip of tab views, the
+// padding, backgrounds, tags and long clicks of views, text sizes, touch events and the gesture
+// detector that finds a fling in them, display metrics and dimensions, styled attributes, and the
+// colour, layer and bitmap drawables. On the text screen a TabLayout is one line of tab titles,
+// the selected one between stars; a long press reaches a view through ScreenHold and a swipe
+// through ScreenSwipe.
 using Android.Content;
 using Android.Content.Res;
 using Android.Graphics;
@@ -78,14 +78,6 @@ namespace Android.Util
 
 namespace Android.Views
 {
-    [Flags]
-    public enum GravityFlags
-    {
-        NoGravity = 0,
-        CenterVertical = 16,
-        Top = 48,
-    }
-
     public partial class View
     {
         IOnTouchListener touchListener;
@@ -230,12 +222,6 @@ namespace Android.Views
 
 namespace Android.Widget
 {
-    public enum Orientation
-    {
-        Horizontal = 0,
-        Vertical = 1,
-    }
-
     public partial class TextView
     {
         public float TextSize { get; private set; } = TypedValue.ApplyDimension(ComplexUnitType.Sp, 14, new Resources().DisplayMetrics);
@@ -251,63 +237,6 @@ namespace Android.Widget
         public void SetSingleLine(bool singleLine) => this.singleLine = singleLine;
 
         public override bool ScreenHold(string target) => Text == target && PerformLongClick();
-    }
-
-    public class Button : TextView
-    {
-        public Button(Context context) : base(context) { }
-
-        public Button(Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
-
-        public override void RenderScreen(ScreenWriter w) => w.Line("(" + Text + ")");
-    }
-
-    public class ImageView : View
-    {
-        public ImageView(Context context) : base(context) { }
-
-        public Drawable Drawable { get; private set; }
-
-        public void SetImageDrawable(Drawable drawable) => Drawable = drawable;
-
-        // The drawable resources are not rendered on the text screen.
-        public void SetImageResource(int resId) => Drawable = null;
-
-        public void SetScaleType(ScaleType scaleType) { }
-
-        public void SetAdjustViewBounds(bool adjustViewBounds) { }
-
-        public sealed class ScaleType : Java.Lang.Object
-        {
-            public static ScaleType FitCenter { get; } = new ScaleType();
-        }
-    }
-
-    public class LinearLayout : ViewGroup
-    {
-        public LinearLayout(Context context) : base(context) { }
-
-        public LinearLayout(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
-
-        public Orientation Orientation { get; set; }
-
-        protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() => Orientation == Orientation.Horizontal
-            ? new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent)
-            : new LayoutParams(LayoutParams.MatchParent, LayoutParams.WrapContent);
-
-        public new class LayoutParams : MarginLayoutParams
-        {
-            public LayoutParams(int width, int height) : base(width, height) { }
-
-            public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
-
-            public GravityFlags Gravity { get; set; } = (GravityFlags)(-1);
-        }
-    }
-
-    public class ScrollView : FrameLayout
-    {
-        public ScrollView(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 }
 

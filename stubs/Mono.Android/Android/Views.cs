@@ -87,12 +87,6 @@ namespace Android.Views
             AddView(child, -1);
         }
 
-        public virtual void AddView(View child, int index, LayoutParams @params)
-        {
-            child.LayoutParameters = @params;
-            AddView(child, index);
-        }
-
         public virtual void AddView(View child, int index)
         {
             if (child.Parent is not null)
@@ -100,16 +94,6 @@ namespace Android.Views
             child.LayoutParameters ??= GenerateDefaultLayoutParams();
             child.Parent = this;
             children.Insert(index < 0 ? children.Count : index, child);
-        }
-
-        // The parameters a child added without any gets.
-        protected virtual LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
-
-        public virtual void RemoveViewAt(int index)
-        {
-            var child = children[index];
-            children.RemoveAt(index);
-            child.Parent = null;
         }
 
         public virtual void RemoveView(View view)
@@ -159,20 +143,6 @@ namespace Android.Views
 
             public int Width { get; set; }
             public int Height { get; set; }
-        }
-
-        public class MarginLayoutParams : LayoutParams
-        {
-            public MarginLayoutParams(int width, int height) : base(width, height) { }
-
-            public MarginLayoutParams(LayoutParams source) : base(source.Width, source.Height) { }
-
-            public int LeftMargin { get; set; }
-            public int TopMargin { get; set; }
-            public int RightMargin { get; set; }
-            public int BottomMargin { get; set; }
-            public int MarginStart { get; set; }
-            public int MarginEnd { get; set; }
         }
     }
 

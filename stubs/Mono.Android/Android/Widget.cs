@@ -74,20 +74,9 @@ namespace Android.Widget
         public override void RenderScreen(ScreenWriter w) => w.Line("[" + Text + "]");
     }
 
-    public class FrameLayout : ViewGroup
+    public partial class FrameLayout : ViewGroup
     {
         public FrameLayout(Context context) : base(context) { }
-
-        public FrameLayout(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
-
-        protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(LayoutParams.MatchParent, LayoutParams.MatchParent);
-
-        public new class LayoutParams : MarginLayoutParams
-        {
-            public LayoutParams(int width, int height) : base(width, height) { }
-
-            public GravityFlags Gravity { get; set; } = (GravityFlags)(-1);
-        }
     }
 
     public class RelativeLayout : ViewGroup
