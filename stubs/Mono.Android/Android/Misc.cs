@@ -109,6 +109,9 @@ namespace Android.Graphics
         public byte G { get; }
         public byte B { get; }
         public byte A { get; }
+
+        public static Color DarkGray => new Color(0x44, 0x44, 0x44, 0xFF);
+        public static Color LightGray => new Color(0xCC, 0xCC, 0xCC, 0xFF);
     }
 }
 

@@ -18,6 +18,7 @@ namespace Android.Views
         Right = 5,
         CenterVertical = 16,
         Center = 17,
+        Top = 48,
     }
 
     public partial class ViewGroup
@@ -41,6 +42,8 @@ namespace Android.Views
             public int TopMargin { get; set; }
             public int RightMargin { get; set; }
             public int BottomMargin { get; set; }
+            public int MarginStart { get; set; }
+            public int MarginEnd { get; set; }
         }
     }
 
@@ -58,7 +61,7 @@ namespace Android.Widget
         Vertical = 1,
     }
 
-    public class LinearLayout : ViewGroup
+    public partial class LinearLayout : ViewGroup
     {
         public LinearLayout(Context context) : base(context) { }
 
@@ -162,6 +165,8 @@ namespace Android.Widget
     {
         public Button(Context context) : base(context) { }
 
+        public Button(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+
         public override void RenderScreen(ScreenWriter w) => w.Line("(" + Text + ")");
     }
 
@@ -180,7 +185,6 @@ namespace Android.Widget
     public class DigitalClock : TextView { public DigitalClock(Context context) : base(context) { } }
     public class AutoCompleteTextView : EditText { public AutoCompleteTextView(Context context) : base(context) { } }
     public class MultiAutoCompleteTextView : AutoCompleteTextView { public MultiAutoCompleteTextView(Context context) : base(context) { } }
-    public class ImageView : View { public ImageView(Context context) : base(context) { } }
     public class ImageButton : ImageView { public ImageButton(Context context) : base(context) { } }
     public class ZoomButton : ImageButton { public ZoomButton(Context context) : base(context) { } }
     public class QuickContactBadge : ImageView { public QuickContactBadge(Context context) : base(context) { } }
@@ -188,7 +192,12 @@ namespace Android.Widget
     public abstract class AbsSeekBar : ProgressBar { protected AbsSeekBar(Context context) : base(context) { } }
     public class SeekBar : AbsSeekBar { public SeekBar(Context context) : base(context) { } }
     public class RatingBar : AbsSeekBar { public RatingBar(Context context) : base(context) { } }
-    public class ScrollView : FrameLayout { public ScrollView(Context context) : base(context) { } }
+    public class ScrollView : FrameLayout
+    {
+        public ScrollView(Context context) : base(context) { }
+
+        public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+    }
     public class HorizontalScrollView : FrameLayout { public HorizontalScrollView(Context context) : base(context) { } }
     public class TabHost : FrameLayout { public TabHost(Context context) : base(context) { } }
     public class CalendarView : FrameLayout { public CalendarView(Context context) : base(context) { } }

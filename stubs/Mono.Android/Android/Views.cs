@@ -13,11 +13,12 @@ namespace Android.Views
     public enum ViewStates
     {
         Visible = 0,
+        Gone = 8,
     }
 
     public interface IViewParent { }
 
-    public class View : Java.Lang.Object
+    public partial class View : Java.Lang.Object
     {
         public View(Context context) { Context = context; }
 
@@ -90,6 +91,7 @@ namespace Android.Views
         {
             if (child.Parent is not null)
                 throw new InvalidOperationException("The specified child already has a parent.");
+            child.LayoutParameters ??= GenerateDefaultLayoutParams();
             child.Parent = this;
             children.Insert(index < 0 ? children.Count : index, child);
         }

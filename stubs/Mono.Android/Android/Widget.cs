@@ -6,7 +6,7 @@ using AndroidDevice;
 
 namespace Android.Widget
 {
-    public class TextView : View
+    public partial class TextView : View
     {
         string text = string.Empty;
 
