@@ -6,9 +6,11 @@ using AndroidDevice;
 
 var appFolder = Path.Combine(AppContext.BaseDirectory, args.Length > 1 ? Path.Combine("examples", args[1]) : "app");
 var dataFolder = args.Length > 0 ? args[0] : Path.Combine(Path.GetTempPath(), "android-device");
-var device = Device.Start(appFolder, dataFolder, Console.WriteLine);
+// The app redirects the process's console to its own console view; the device keeps the terminal.
+var (terminalOut, terminalIn) = (Console.Out, Console.In);
+var device = Device.Start(appFolder, dataFolder, terminalOut.WriteLine);
 string line;
-while (!device.Stopped && (line = Console.ReadLine()) is not null)
+while (!device.Stopped && (line = terminalIn.ReadLine()) is not null)
 {
     device.WaitIdle();
     device.Send(line);

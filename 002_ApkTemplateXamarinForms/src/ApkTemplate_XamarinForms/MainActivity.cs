@@ -244,6 +244,9 @@ namespace ApkTemplate_XamarinForms
                     // below.
                     typeof(Ui).GetField("CallingAssembly", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, mainAssembly);
                     global::Xamarin.Forms.Forms.Init(this, savedInstanceState, mainAssembly);
+                    // The program's System.Console reads and writes the console view.
+                    System.Console.SetOut(consoleWriter = new ConsoleLibrary.ConsoleWriter());
+                    System.Console.SetIn(consoleReader = new ConsoleLibrary.ConsoleReader());
 
                     // The program's entry point runs on this background thread, so any UI work
                     // inside it has to marshal to the main thread itself. The theme below is

@@ -58,6 +58,9 @@ namespace Android.Views
         // The user types text into the field named name.
         public virtual bool ScreenType(string name, string text) => false;
 
+        // The user types keys on the keyboard into the native text field that has the focus.
+        public virtual bool ScreenKeys(string keys) => false;
+
         // The user picks item number (from 1) of a list, or taps target inside that item.
         public virtual bool ScreenItem(int number, string target) => false;
 
@@ -121,6 +124,8 @@ namespace Android.Views
         public override bool ScreenTap(string target) => Shown.Any(c => c.ScreenTap(target));
 
         public override bool ScreenType(string name, string text) => Shown.Any(c => c.ScreenType(name, text));
+
+        public override bool ScreenKeys(string keys) => Shown.Any(c => c.ScreenKeys(keys));
 
         public override bool ScreenItem(int number, string target) => Shown.Any(c => c.ScreenItem(number, target));
 
@@ -227,6 +232,8 @@ namespace Android.Views.InputMethods
 
     public interface IInputConnection
     {
+        bool CommitText(Java.Lang.ICharSequence text, int newCursorPosition);
+
         bool DeleteSurroundingText(int beforeLength, int afterLength);
 
         ExtractedText GetExtractedText(ExtractedTextRequest request, int flags);
@@ -239,6 +246,8 @@ namespace Android.Views.InputMethods
         public InputConnectionWrapper(IInputConnection target, bool mutable) { this.target = target; }
 
         protected InputConnectionWrapper(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) { }
+
+        public virtual bool CommitText(Java.Lang.ICharSequence text, int newCursorPosition) => target?.CommitText(text, newCursorPosition) ?? false;
 
         public virtual bool DeleteSurroundingText(int beforeLength, int afterLength) => target?.DeleteSurroundingText(beforeLength, afterLength) ?? false;
 

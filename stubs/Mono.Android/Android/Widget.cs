@@ -71,7 +71,22 @@ namespace Android.Widget
         // The cursor follows the text as it is typed.
         private protected override void AfterTextChanged() => OnSelectionChanged(Text.Length, Text.Length);
 
-        public override void RenderScreen(ScreenWriter w) => w.Line("[" + Text + "]");
+        internal Android.Text.IInputFilter[] Filters { get; private set; } = Array.Empty<Android.Text.IInputFilter>();
+
+        public void SetFilters(Android.Text.IInputFilter[] filters) => Filters = filters;
+
+        public override Android.Views.InputMethods.IInputConnection OnCreateInputConnection(Android.Views.InputMethods.EditorInfo outAttrs) => new Android.Views.InputMethods.EditableInputConnection(this);
+
+        public override bool ScreenKeys(string keys) => Android.Views.InputMethods.Keyboard.Type(this, keys);
+
+        // A text of several lines shows each; the field, where the user types, is its last line.
+        public override void RenderScreen(ScreenWriter w)
+        {
+            var lines = Text.Split('\n');
+            foreach (var line in lines[..^1])
+                w.Line(line);
+            w.Line("[" + lines[^1] + "]");
+        }
     }
 
     public class FrameLayout : ViewGroup

@@ -1,6 +1,6 @@
 // The device stand-in: it installs the app from an app folder (an unpacked APK), runs the main
 // thread, starts the launcher activity as Android does, shows the screen as indented text after
-// each change and takes the user's commands (tap, type, item, menu, back, quit).
+// each change and takes the user's commands (tap, type, enter, item, menu, back, quit).
 using System.Reflection;
 using System.Text;
 using System.Xml.Linq;
@@ -302,6 +302,7 @@ namespace AndroidDevice
                 "menu" => Menu(),
                 "tap" => Tap(rest),
                 "type" => TypeText(rest),
+                "enter" => Dialogs.Count > 0 ? Dialogs[^1].ScreenKeys(rest + "\n") : Activity.ContentFrame.ScreenKeys(rest + "\n"),
                 "item" => Item(rest),
                 _ => false,
             };

@@ -5,7 +5,8 @@ namespace CSharpShell.IDE.Views;
 
 /// <summary>
 /// The console's text view: program output is appended in its foreground color, and a read waits
-/// for the line the user ends after ReadingStartIndex; text before that index cannot be deleted.
+/// for the line the user ends after ReadingStartIndex; text before that index cannot be deleted,
+/// and while no read waits the user cannot type at all.
 /// </summary>
 public class ConsoleView : csharpshell.SharpEditText
 {
@@ -15,7 +16,10 @@ public class ConsoleView : csharpshell.SharpEditText
     public ConsoleView(Context context) : base(context)
     {
         TextChanged += (s, e) => EndLineIfEntered();
+        SetFilters(ReadOnly);
     }
+
+    static readonly Android.Text.IInputFilter[] ReadOnly = { new UneditableInputFilter() };
 
     public int ReadingStartIndex { get; private set; }
 
@@ -51,6 +55,7 @@ public class ConsoleView : csharpshell.SharpEditText
         {
             ReadingStartIndex = Text.Length;
             reading = line;
+            SetFilters(Array.Empty<Android.Text.IInputFilter>());
         });
         return line.Task.Result;
     }
@@ -65,6 +70,7 @@ public class ConsoleView : csharpshell.SharpEditText
             return;
         var line = reading;
         reading = null;
+        SetFilters(ReadOnly);
         ReadingStartIndex += end + 1;
         line.TrySetResult(typed.Substring(0, end));
     }
