@@ -42,7 +42,7 @@ namespace ApkTemplate_XamarinForms
                     if (hasReturn)
                         ((dynamic)method.Invoke(instance, args)).Wait();
                     else
-                        method.Invoke(null, args);
+                        method.Invoke(instance, args);
                     return true;
                 }
                 catch (TargetParameterCountException)
@@ -53,7 +53,7 @@ namespace ApkTemplate_XamarinForms
                         if (hasReturn)
                             ((dynamic)method.Invoke(instance, args)).Wait();
                         else
-                            method.Invoke(null, args);
+                            method.Invoke(instance, args);
                         return true;
                     }
                     catch (TargetParameterCountException)
@@ -149,9 +149,7 @@ namespace ApkTemplate_XamarinForms
                             if (arr[2].Contains("(") && arr[2].Contains(")"))
                             {
                                 string argsString = arr[2].Split('(').Last().Trim().TrimEnd(')').Trim();
-                                // Arguments are parsed only when the text contains at least one
-                                // comma, so a single argument like "(5)" is not passed.
-                                if (args == null && !string.IsNullOrWhiteSpace(argsString) && argsString.Count(x => x == ',') != 0)
+                                if (args == null && !string.IsNullOrWhiteSpace(argsString))
                                 {
                                     try
                                     {
@@ -163,7 +161,11 @@ namespace ApkTemplate_XamarinForms
                         }
                     }
 
-                    InvokeMethod(startMethod, args);
+                    // A Main marked [MainOnUiThread] runs on the UI thread; this thread waits for it.
+                    if (startMethod.IsDefined(typeof(CSharpShell.MainOnUiThreadAttribute)))
+                        Xamarin.Essentials.MainThread.InvokeOnMainThreadAsync(() => InvokeMethod(startMethod, args)).Wait();
+                    else
+                        InvokeMethod(startMethod, args);
                     return;
                 }
             }

@@ -471,7 +471,7 @@ namespace ApkTemplate_XamarinForms
                 // On Android 8 and later this makes ongoingNotification non-null, so the handler
                 // always calls StartForeground. A service started with StartForegroundService must
                 // do that within a few seconds or the system stops it.
-                ongoingNotification = string.Empty;
+                ongoingNotification ??= string.Empty;
                 StartForegroundService(servIntent);
             }
             else

@@ -85,17 +85,13 @@ public static class CodeDebugUtils
 
         if (variable is not null)
         {
-            // Keyed without the file prefix, so GetScopedLocalVariables does not return these
-            // entries.
             methodVariables.TryAdd(
-                $"{methodName}.{variable.Name}",
+                $"{filePath}:{methodName}.{variable.Name}",
                 value: variable
             );
         }
 
-        // Calls DebugMode's setter, not this class's, so LastExecutedLineChanged is not raised
-        // here.
-        DebugMode.SetLastExecutedLine(currentLine);
+        SetLastExecutedLine(currentLine);
         if (
             hasHitBreakpoint is not null
             && hasHitBreakpoint.HasValue

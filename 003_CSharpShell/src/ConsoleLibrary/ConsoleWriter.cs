@@ -66,9 +66,7 @@ public class ConsoleWriter : TextWriter
 
     public override void WriteLine()
     {
-        // Passes a newline char to WriteLine, so the app console receives '\n' as its value and
-        // then its own line break.
-        WriteLineToScreen('\n');
+        WriteLineToScreen(null);
     }
 
     public override void WriteLine(string? value)

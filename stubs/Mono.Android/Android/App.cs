@@ -116,6 +116,13 @@ namespace Android.App
 
         public void Finish() => Device.ActivityFinished(this);
 
+        // Another app answers the intent; the user comes back from it without a result.
+        public void StartActivityForResult(Intent intent, int requestCode)
+        {
+            StartActivity(intent);
+            Device.MainHandler.Post(() => OnActivityResult(requestCode, Result.Canceled, null));
+        }
+
         public override void SetTheme(int resid) => ThemeResId = resid;
 
         public void RunOnUiThread(Action action)

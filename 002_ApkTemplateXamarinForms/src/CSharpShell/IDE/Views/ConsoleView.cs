@@ -34,12 +34,15 @@ public class ConsoleView : csharpshell.SharpEditText
     }
 
     /// <summary>
-    /// Appends output on the UI thread; callable from any thread.
+    /// Appends output on the UI thread; callable from any thread. Output written during a read
+    /// moves the start of the line being read past it.
     /// </summary>
     public void Write(string text, ConsoleColor color)
     {
         Post(() =>
         {
+            if (reading is not null)
+                ReadingStartIndex = Text.Length + text.Length;
             colors.Add((Text.Length, text.Length, color));
             Append(text);
         });
