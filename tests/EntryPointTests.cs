@@ -1,6 +1,8 @@
 using System.Reflection;
 using System.Reflection.Emit;
+using Android.OS;
 using ApkTemplate_XamarinForms;
+using CSharpShell;
 using Xunit;
 
 namespace Tests;
@@ -18,14 +20,26 @@ public class EntryPointTests
         public static void Record(string name) => Calls.Add(name);
 
         public static Task RecordLater(string name) => Task.Delay(50).ContinueWith(_ => Record(name));
+
+        public static void RecordThread(string name) => Record(name + (Looper.MyLooper() == Looper.MainLooper ? " on the UI thread" : ""));
+
+        public static void RecordNumber(string name, int number) => Record(name + "(" + number + ")");
     }
 
-    static Assembly Program(string typeName, string methodName, Type returns, Type[] parameters, string callback)
+    // static: false makes an instance method; a method taking an int reports it too.
+    static Assembly Program(string typeName, string methodName, Type returns, Type[] parameters, string callback, bool isStatic = true, bool onUiThread = false)
     {
         var assembly = AssemblyBuilder.DefineDynamicAssembly(new AssemblyName("Program" + Guid.NewGuid().ToString("N")), AssemblyBuilderAccess.Run);
-        var type = assembly.DefineDynamicModule("Program").DefineType(typeName, TypeAttributes.Public | TypeAttributes.Abstract | TypeAttributes.Sealed);
-        var il = type.DefineMethod(methodName, MethodAttributes.Public | MethodAttributes.Static, returns, parameters).GetILGenerator();
+        var type = assembly.DefineDynamicModule("Program").DefineType(typeName, TypeAttributes.Public | (isStatic ? TypeAttributes.Abstract | TypeAttributes.Sealed : 0));
+        if (!isStatic)
+            type.DefineDefaultConstructor(MethodAttributes.Public);
+        var method = type.DefineMethod(methodName, MethodAttributes.Public | (isStatic ? MethodAttributes.Static : 0), returns, parameters);
+        if (onUiThread)
+            method.SetCustomAttribute(new CustomAttributeBuilder(typeof(MainOnUiThreadAttribute).GetConstructor(Type.EmptyTypes), Array.Empty<object>()));
+        var il = method.GetILGenerator();
         il.Emit(OpCodes.Ldstr, typeName + "." + methodName);
+        if (parameters.FirstOrDefault() == typeof(int))
+            il.Emit(isStatic ? OpCodes.Ldarg_0 : OpCodes.Ldarg_1);
         il.Emit(OpCodes.Call, typeof(Callbacks).GetMethod(callback));
         il.Emit(OpCodes.Ret);
         type.CreateType();
@@ -43,6 +57,25 @@ public class EntryPointTests
         CSharpShellExtensions.InvokeEntryPoint(Program("<Program>$", "<Main>$", typeof(Task), Type.EmptyTypes, nameof(Callbacks.RecordLater)));
 
         Assert.Equal(new[] { "Demo.Main", "<Program>$.<Main>$" }, Calls);
+    }
+
+    [Fact]
+    public void RunsAnInstanceMainANamedEntryPointWithItsArgumentAndAMainMarkedForTheUiThread()
+    {
+        Calls.Clear();
+
+        // An instance Main(string[] args) is called on an instance of its type.
+        CSharpShellExtensions.InvokeEntryPoint(Program("Demo", "Main", typeof(void), new[] { typeof(string[]) }, nameof(Callbacks.Record), isStatic: false));
+        // A named entry point gets the one argument the name gives.
+        CSharpShellExtensions.InvokeEntryPoint(Program("Demo.Tools", "Start", typeof(void), new[] { typeof(int) }, nameof(Callbacks.RecordNumber)), "Demo.Tools.Start(5)");
+        // [MainOnUiThread] runs Main on the UI thread; otherwise it runs on the calling thread.
+        using (new AppRun())
+        {
+            CSharpShellExtensions.InvokeEntryPoint(Program("Ui", "Main", typeof(void), Type.EmptyTypes, nameof(Callbacks.RecordThread), onUiThread: true));
+            CSharpShellExtensions.InvokeEntryPoint(Program("Background", "Main", typeof(void), Type.EmptyTypes, nameof(Callbacks.RecordThread)));
+        }
+
+        Assert.Equal(new[] { "Demo.Main", "Demo.Tools.Start(5)", "Ui.Main on the UI thread", "Background.Main" }, Calls);
     }
 
     [Fact]
