@@ -1,7 +1,7 @@
 // Starts the device stand-in on the installed app, as a user starts the app: it shows each screen
-// as text and takes one command per input line (tap, type, item, menu, back, quit). The app's data
-// lies in the folder given as the first argument, or in the system's temporary folder. A second
-// argument names an example program, whose app folder the build lays out in examples/<name>.
+// as text and takes one command per input line (tap, type, enter, item, menu, back, quit). The
+// app's data lies in the folder given as the first argument, or in the system's temporary folder. A
+// second argument names an example program, whose app folder the build lays out in examples/<name>.
 using AndroidDevice;
 
 var appFolder = Path.Combine(AppContext.BaseDirectory, args.Length > 1 ? Path.Combine("examples", args[1]) : "app");
