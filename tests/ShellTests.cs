@@ -48,11 +48,8 @@ public class ShellTests
         var screen = app.Do("enter xyz");
 
         // System.Console reads and writes the console; WriteLine() ends one line only.
-        Assert.Contains("Hello, Ann!\n  \n  A word: xyz\n  It starts with 'x', then \"yz\".\n  An error is written in red,\n  and the colour is Gray again.\n", screen);
-        var view = Activity(app).consoleView;
-        var red = view.Colors.Single(c => c.Color == ConsoleColor.Red);
-        Assert.Equal("An error is written in red,\n", view.Text.Substring(red.Start, red.Length));
-        Assert.Equal(ConsoleColor.Gray, view.Colors.First(c => c.Start > red.Start).Color);
+        // The error is red, and what follows has the console's colour again.
+        Assert.Contains("Hello, Ann!\n  \n  A word: xyz\n  It starts with 'x', then \"yz\".\n  {#FF0000 An error is written in red,}\n  and the colour is Gray again.\n", screen);
         // A mistake: nothing entered.
         Assert.Contains("No demo ''.", app.Do("enter"));
     }

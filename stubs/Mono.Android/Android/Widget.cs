@@ -35,6 +35,19 @@ namespace Android.Widget
 
         public void Append(string value) => Text = text + value;
 
+        // Appends styled text; its colour spans are kept with the text.
+        public void Append(Java.Lang.ICharSequence value)
+        {
+            if (value is Android.Text.SpannableString styled)
+                foreach (var (what, start, end) in styled.Spans)
+                    if (what is Android.Text.Style.ForegroundColorSpan span)
+                        ColorRuns.Add((text.Length + start, end - start, span.ForegroundColor));
+            Append(value.ToString());
+        }
+
+        // The coloured runs of the text, in order.
+        private protected List<(int Start, int Length, Android.Graphics.Color Color)> ColorRuns { get; } = new();
+
         public virtual bool IsSuggestionsEnabled => true;
 
         // Copy and cut put the shown text on the clipboard.
@@ -80,9 +93,14 @@ namespace Android.Widget
         public override bool ScreenKeys(string keys) => Android.Views.InputMethods.Keyboard.Type(this, keys);
 
         // A text of several lines shows each; the field, where the user types, is its last line.
+        // Coloured text shows as {#RRGGBB text}.
         public override void RenderScreen(ScreenWriter w)
         {
-            var lines = Text.Split('\n');
+            var shown = Text;
+            foreach (var (start, length, color) in ColorRuns.Where(r => r.Start + r.Length <= Text.Length).Reverse())
+                shown = shown.Substring(0, start) + string.Join('\n', Text.Substring(start, length).Split('\n')
+                    .Select(part => part.Length == 0 ? part : $"{{#{color.R:X2}{color.G:X2}{color.B:X2} {part}}}")) + shown.Substring(start + length);
+            var lines = shown.Split('\n');
             foreach (var line in lines[..^1])
                 w.Line(line);
             w.Line("[" + lines[^1] + "]");

@@ -10,7 +10,6 @@ namespace CSharpShell.IDE.Views;
 /// </summary>
 public class ConsoleView : csharpshell.SharpEditText
 {
-    private readonly List<(int Start, int Length, ConsoleColor Color)> colors = new();
     private TaskCompletionSource<string>? reading;
 
     public ConsoleView(Context context) : base(context)
@@ -22,11 +21,6 @@ public class ConsoleView : csharpshell.SharpEditText
     static readonly Android.Text.IInputFilter[] ReadOnly = { new UneditableInputFilter() };
 
     public int ReadingStartIndex { get; private set; }
-
-    /// <summary>
-    /// The colored runs of output, in order.
-    /// </summary>
-    public IReadOnlyList<(int Start, int Length, ConsoleColor Color)> Colors => colors;
 
     public override IInputConnection OnCreateInputConnection(EditorInfo outAttrs)
     {
@@ -43,9 +37,24 @@ public class ConsoleView : csharpshell.SharpEditText
         {
             if (reading is not null)
                 ReadingStartIndex = Text.Length + text.Length;
-            colors.Add((Text.Length, text.Length, color));
-            Append(text);
+            // Output in the console's own color, gray, is plain text.
+            if (color == ConsoleColor.Gray)
+            {
+                Append(text);
+                return;
+            }
+            var styled = new Android.Text.SpannableString(text);
+            styled.SetSpan(new Android.Text.Style.ForegroundColorSpan(ToAndroid(color)), 0, text.Length, Android.Text.SpanTypes.ExclusiveExclusive);
+            Append(styled);
         });
+    }
+
+    // Console colors: 1 is blue, 2 green, 4 red and 8 bright; 8 alone is dark gray.
+    static Android.Graphics.Color ToAndroid(ConsoleColor color)
+    {
+        int c = color == ConsoleColor.DarkGray ? 7 : (int)color;
+        int level = c > 8 ? 255 : color == ConsoleColor.Gray ? 192 : 128;
+        return new Android.Graphics.Color((c & 4) != 0 ? level : 0, (c & 2) != 0 ? level : 0, (c & 1) != 0 ? level : 0, 255);
     }
 
     /// <summary>
