@@ -69,7 +69,7 @@ public class EntryPointTests
         // A named entry point gets the one argument the name gives.
         CSharpShellExtensions.InvokeEntryPoint(Program("Demo.Tools", "Start", typeof(void), new[] { typeof(int) }, nameof(Callbacks.RecordNumber)), "Demo.Tools.Start(5)");
         // [MainOnUiThread] runs Main on the UI thread; otherwise it runs on the calling thread.
-        using (new AppRun())
+        using (new AppRun(Path.Combine(AppContext.BaseDirectory, "examples", "ShellExample")))
         {
             CSharpShellExtensions.InvokeEntryPoint(Program("Ui", "Main", typeof(void), Type.EmptyTypes, nameof(Callbacks.RecordThread), onUiThread: true));
             CSharpShellExtensions.InvokeEntryPoint(Program("Background", "Main", typeof(void), Type.EmptyTypes, nameof(Callbacks.RecordThread)));

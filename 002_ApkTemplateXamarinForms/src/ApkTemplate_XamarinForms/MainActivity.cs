@@ -248,9 +248,9 @@ namespace ApkTemplate_XamarinForms
                     System.Console.SetOut(consoleWriter = new ConsoleLibrary.ConsoleWriter());
                     System.Console.SetIn(consoleReader = new ConsoleLibrary.ConsoleReader());
 
-                    // The program's entry point runs on this background thread, so any UI work
-                    // inside it has to marshal to the main thread itself. The theme below is
-                    // applied only after the entry point returns.
+                    // The program's entry point runs on this background thread (unless marked
+                    // [MainOnUiThread]), so any UI work inside it has to marshal to the main
+                    // thread itself. The theme below is applied only after the entry point returns.
                     CSharpShellExtensions.InvokeEntryPoint(mainAssembly, null, null, null);
 
                     RunOnUiThread(() =>
