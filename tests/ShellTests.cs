@@ -26,13 +26,20 @@ public class ShellTests
 
     static MainActivity Activity(AppRun app) => (MainActivity)app.Device.Activity;
 
-    // The screen once it shows text (work that sleeps a while looks idle to the device).
+    // The screen once it shows text (a program that sleeps, or gets no processor for a while,
+    // looks idle to the device).
     static string WaitFor(AppRun app, string text)
     {
-        for (int i = 0; i < 100 && !app.Screen.Contains(text); i++)
+        for (int i = 0; i < 200 && !app.Screen.Contains(text); i++)
             Thread.Sleep(100);
         Assert.Contains(text, app.Screen);
         return app.Screen;
+    }
+
+    static string Do(AppRun app, string command, string shows)
+    {
+        app.Do(command);
+        return WaitFor(app, shows);
     }
 
     static void OnMain(Action action) => Xamarin.Essentials.MainThread.InvokeOnMainThreadAsync(action).Wait();
@@ -43,15 +50,15 @@ public class ShellTests
         using var app = Example();
 
         // Backspace cannot delete the prompt; it deletes what was typed after it.
-        Assert.Contains("Pick one: 1\n  [Your name: ]", app.Do(@"enter \b\b9\b1"));
-        app.Do("enter Ann");
-        var screen = app.Do("enter xyz");
+        Do(app, @"enter \b\b9\b1", "Pick one: 1\n  [Your name: ]");
+        Do(app, "enter Ann", "[A word: ]");
+        var screen = Do(app, "enter xyz", "again.");
 
         // System.Console reads and writes the console; WriteLine() ends one line only.
         // The error is red, and what follows has the console's colour again.
         Assert.Contains("Hello, Ann!\n  \n  A word: xyz\n  It starts with 'x', then \"yz\".\n  {#FF0000 An error is written in red,}\n  and the colour is Gray again.\n", screen);
         // A mistake: nothing entered.
-        Assert.Contains("No demo ''.", app.Do("enter"));
+        Do(app, "enter", "No demo ''.");
     }
 
     [Fact]
@@ -64,7 +71,6 @@ public class ShellTests
             view = new ConsoleView(Activity(app));
             view.Write("output", ConsoleColor.Gray);
         });
-        app.Device.WaitIdle();
 
         OnMain(() => view.ScreenKeys(@"ab\b\b\b"));
 
@@ -76,9 +82,9 @@ public class ShellTests
     {
         using var app = Example();
 
-        Assert.Contains("Save the changes?\n  (Cancel) (No) (Yes)", app.Do("enter message"));
+        Do(app, "enter message", "Save the changes?\n  (Cancel) (No) (Yes)");
 
-        Assert.Contains("You tapped Yes.", app.Do("tap Yes"));
+        Do(app, "tap Yes", "You tapped Yes.");
     }
 
     [Fact]
@@ -86,7 +92,7 @@ public class ShellTests
     {
         using var app = Example();
 
-        app.Do("enter toast");
+        Do(app, "enter toast", "Two toasts shown.");
 
         Assert.Contains("~ toast: Hello from ShellExample", app.Output);
         Assert.Contains("~ toast: A long toast", app.Output);
@@ -97,7 +103,7 @@ public class ShellTests
     {
         using var app = Example();
 
-        app.Do("enter tone");
+        Do(app, "enter tone", "Enter stops it: ]");
 
         var wav = File.ReadAllBytes(Directory.GetFiles(app.DataFolder, "*.wav", SearchOption.AllDirectories).Single());
         Assert.Equal(16000, BitConverter.ToInt32(wav, 24));
@@ -106,7 +112,7 @@ public class ShellTests
         Assert.Equal(8001, samples.Length);
         int rises = samples.Zip(samples.Skip(1)).Count(p => p.First < 0 && p.Second >= 0);
         Assert.InRange(rises, 219, 221);
-        Assert.Contains("Stopped.", app.Do("enter"));
+        Do(app, "enter", "Stopped.");
     }
 
     [Fact]
@@ -114,9 +120,9 @@ public class ShellTests
     {
         using var app = Example();
 
-        app.Do("enter service");
+        var screen = Do(app, "enter service", "Service stopped.");
 
-        Assert.Contains("Service started (start 1).\n  Stopping: True\n  Service stopped.", WaitFor(app, "Service stopped."));
+        Assert.Contains("Service started (start 1).\n  Stopping: True\n  Service stopped.", screen);
         Assert.Contains("~ notification: ShellExample is running", app.Output);
     }
 
@@ -126,16 +132,16 @@ public class ShellTests
         using var app = Example();
         try
         {
-            var screen = app.Do("enter screen");
+            var screen = Do(app, "enter screen", "Result of request");
             Assert.StartsWith("=== ShellExample screen ===", screen);
             Assert.Contains("Orientation: landscape\n  Theme: Light\n  Result of request 7: Canceled", screen);
             Assert.Equal(Resource.Style.MainTheme, app.Device.Activity.ThemeResId);
             Assert.Contains("~ open https://example.org", app.Output);
 
-            app.Do("enter back");
+            Do(app, "enter back", "Back again comes to the program.");
             Assert.DoesNotContain("[dialog]", app.Do("back"));
             // The program has the Back button: it shows its console again.
-            Assert.Contains("The program had the Back button", app.Do("back"));
+            Do(app, "back", "The program had the Back button");
             app.Do("back");
             // Then the app has it again: Back ends the app.
             app.Do("back");
@@ -153,7 +159,7 @@ public class ShellTests
     {
         using var app = Example();
 
-        var screen = app.Do("enter resources");
+        var screen = Do(app, "enter resources", "|  toast  |");
 
         Assert.Contains("Asset appassemblyname.txt: ShellExample\n  Not an asset, so the file: a file in the app's data folder\n  Asset bytes: 12\n  Embedded: Hello from an embedded resource.\n  Embedded by path: 32 bytes\n", screen);
         Assert.Contains("|  Demo   | Number |\n  ===================\n  | console |   1    |\n  | message |   2    |\n  |  toast  |   3    |\n", screen);
@@ -167,13 +173,11 @@ public class ShellTests
     {
         using var app = Example();
 
-        app.Do("enter debug");
-        var screen = WaitFor(app, "Enter to go on: ]");
+        var screen = Do(app, "enter debug", "Enter to go on: ]");
 
         Assert.Contains("line 1\n  line 2\n  line 3\n  Paused: Sum.total = 6\n", screen);
         Assert.DoesNotContain("line 4", screen);
-        app.Do("enter");
-        Assert.Contains("line 4\n  Sum: 10", WaitFor(app, "Sum:"));
+        Assert.Contains("line 4\n  Sum: 10", Do(app, "enter", "Sum:"));
     }
 
     [Fact]
