@@ -246,10 +246,13 @@ namespace ApkTemplate_XamarinForms
                     // below.
                     typeof(Ui).GetField("CallingAssembly", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, mainAssembly);
                     global::Xamarin.Forms.Forms.Init(this, savedInstanceState, mainAssembly);
+                    // The program's System.Console reads and writes the console view.
+                    System.Console.SetOut(consoleWriter = new ConsoleLibrary.ConsoleWriter());
+                    System.Console.SetIn(consoleReader = new ConsoleLibrary.ConsoleReader());
 
-                    // The program's entry point runs on this background thread, so any UI work
-                    // inside it has to marshal to the main thread itself. The theme below is
-                    // applied only after the entry point returns.
+                    // The program's entry point runs on this background thread (unless marked
+                    // [MainOnUiThread]), so any UI work inside it has to marshal to the main
+                    // thread itself. The theme below is applied only after the entry point returns.
                     CSharpShellExtensions.InvokeEntryPoint(mainAssembly, null, null, null);
 
                     RunOnUiThread(() =>
@@ -470,7 +473,7 @@ namespace ApkTemplate_XamarinForms
                 // On Android 8 and later this makes ongoingNotification non-null, so the handler
                 // always calls StartForeground. A service started with StartForegroundService must
                 // do that within a few seconds or the system stops it.
-                ongoingNotification = string.Empty;
+                ongoingNotification ??= string.Empty;
                 StartForegroundService(servIntent);
             }
             else

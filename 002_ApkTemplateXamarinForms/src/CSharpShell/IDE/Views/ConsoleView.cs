@@ -5,24 +5,22 @@ namespace CSharpShell.IDE.Views;
 
 /// <summary>
 /// The console's text view: program output is appended in its foreground color, and a read waits
-/// for the line the user ends after ReadingStartIndex; text before that index cannot be deleted.
+/// for the line the user ends after ReadingStartIndex; text before that index cannot be deleted,
+/// and while no read waits the user cannot type at all.
 /// </summary>
 public class ConsoleView : csharpshell.SharpEditText
 {
-    private readonly List<(int Start, int Length, ConsoleColor Color)> colors = new();
     private TaskCompletionSource<string>? reading;
 
     public ConsoleView(Context context) : base(context)
     {
         TextChanged += (s, e) => EndLineIfEntered();
+        SetFilters(ReadOnly);
     }
 
-    public int ReadingStartIndex { get; private set; }
+    static readonly Android.Text.IInputFilter[] ReadOnly = { new UneditableInputFilter() };
 
-    /// <summary>
-    /// The colored runs of output, in order.
-    /// </summary>
-    public IReadOnlyList<(int Start, int Length, ConsoleColor Color)> Colors => colors;
+    public int ReadingStartIndex { get; private set; }
 
     public override IInputConnection OnCreateInputConnection(EditorInfo outAttrs)
     {
@@ -30,15 +28,33 @@ public class ConsoleView : csharpshell.SharpEditText
     }
 
     /// <summary>
-    /// Appends output on the UI thread; callable from any thread.
+    /// Appends output on the UI thread; callable from any thread. Output written during a read
+    /// moves the start of the line being read past it.
     /// </summary>
     public void Write(string text, ConsoleColor color)
     {
         Post(() =>
         {
-            colors.Add((Text.Length, text.Length, color));
-            Append(text);
+            if (reading is not null)
+                ReadingStartIndex = Text.Length + text.Length;
+            // Output in the console's own color, gray, is plain text.
+            if (color == ConsoleColor.Gray)
+            {
+                Append(text);
+                return;
+            }
+            var styled = new Android.Text.SpannableString(text);
+            styled.SetSpan(new Android.Text.Style.ForegroundColorSpan(ToAndroid(color)), 0, text.Length, Android.Text.SpanTypes.ExclusiveExclusive);
+            Append(styled);
         });
+    }
+
+    // Console colors: 1 is blue, 2 green, 4 red and 8 bright; 8 alone is dark gray.
+    static Android.Graphics.Color ToAndroid(ConsoleColor color)
+    {
+        int c = color == ConsoleColor.DarkGray ? 7 : (int)color;
+        int level = c > 8 ? 255 : color == ConsoleColor.Gray ? 192 : 128;
+        return new Android.Graphics.Color((c & 4) != 0 ? level : 0, (c & 2) != 0 ? level : 0, (c & 1) != 0 ? level : 0, 255);
     }
 
     /// <summary>
@@ -51,6 +67,7 @@ public class ConsoleView : csharpshell.SharpEditText
         {
             ReadingStartIndex = Text.Length;
             reading = line;
+            SetFilters(Array.Empty<Android.Text.IInputFilter>());
         });
         return line.Task.Result;
     }
@@ -65,6 +82,7 @@ public class ConsoleView : csharpshell.SharpEditText
             return;
         var line = reading;
         reading = null;
+        SetFilters(ReadOnly);
         ReadingStartIndex += end + 1;
         line.TrySetResult(typed.Substring(0, end));
     }
