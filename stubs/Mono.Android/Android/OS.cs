@@ -70,6 +70,7 @@ namespace Android.OS
     public static class Environment
     {
         public const string DirectoryDocuments = "Documents";
+        public const string DirectoryDownloads = "Download";
 
         public static Java.IO.File ExternalStorageDirectory => new Java.IO.File(Device.Current.ExternalStorage);
 
