@@ -311,6 +311,14 @@ namespace Xamarin.Forms.Platform.Android
         {
             if (ChildCount > 0)
                 return base.ScreenType(name, text);
+            // Into a picker, the text picks the item shown with it.
+            if (ShownViews().OfType<Picker>().FirstOrDefault(v => v.StyleId == name) is { } picker)
+            {
+                int index = picker.Items.IndexOf(text);
+                if (index >= 0)
+                    picker.SelectedIndex = index;
+                return index >= 0;
+            }
             var input = ShownViews().OfType<InputView>().FirstOrDefault(v => v.StyleId == name);
             if (input is null || input.IsReadOnly)
                 return false;

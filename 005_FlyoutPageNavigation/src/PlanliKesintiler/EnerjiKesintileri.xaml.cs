@@ -178,6 +178,7 @@ namespace PlanliKesintiler
                 Kesintiler.Add(new Referanslar
                 {
                     SiraNo = Kesintiler.Count + 1,
+                    ReferansNo = lblReferans.Text,
                     Ilce = lblIlce.Text,
                     Mahalle = lblMahalle.Text,
                     Baslangıç = Convert.ToString(baslangicPicker.SelectedItem),

@@ -65,7 +65,7 @@ namespace PlanliKesintiler
         /// </summary>
         void OnItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
-            var item = e.SelectedItem as FlyoutPageItem;
+            var item = e.SelectedItem as FlyoutPageNavigation.FlyoutPageItem;
             if (item != null)
             {
                 Detail = new NavigationPage((Page)Activator.CreateInstance(item.TargetType));

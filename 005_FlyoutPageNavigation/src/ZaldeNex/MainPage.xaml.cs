@@ -46,7 +46,7 @@ namespace ZaldeNex
         /// </summary>
         void OnItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
-            FlyoutPageItem item = e.SelectedItem as FlyoutPageItem;
+            FlyoutPageNavigation.FlyoutPageItem item = e.SelectedItem as FlyoutPageNavigation.FlyoutPageItem;
             if (item != null)
             {
                 Detail = new NavigationPage((Page)System.Activator.CreateInstance(item.TargetType));

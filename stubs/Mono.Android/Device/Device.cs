@@ -34,7 +34,11 @@ namespace AndroidDevice
             DataFolder = Path.GetFullPath(dataFolder);
             DataDir = Path.Combine(DataFolder, "data", PackageName);
             ExternalStorage = Path.Combine(DataFolder, "sdcard");
-            Directory.CreateDirectory(Path.Combine(DataDir, "files"));
+            // As on Android, the app's home is its files folder, and its local application data
+            // (Environment.SpecialFolder.LocalApplicationData) lies under it.
+            var localData = Path.Combine(DataDir, "files", ".local", "share");
+            Directory.CreateDirectory(localData);
+            System.Environment.SetEnvironmentVariable("XDG_DATA_HOME", localData);
             Directory.CreateDirectory(ExternalStorage);
         }
 
