@@ -1,5 +1,5 @@
 // Part of the Xamarin.Essentials stand-in: Screenshot. The device has no pixels, so the picture is
-// a blank placeholder image; the text screen as last shown goes with it as the PNG's description.
+// a blank placeholder image; the text screen as it is now goes with it as the PNG's description.
 using System.Buffers.Binary;
 using System.IO.Compression;
 using System.IO.Hashing;
@@ -10,7 +10,7 @@ namespace Xamarin.Essentials
 {
     public static class Screenshot
     {
-        public static Task<ScreenshotResult> CaptureAsync() => Task.FromResult(new ScreenshotResult(Device.Current.Screen));
+        public static Task<ScreenshotResult> CaptureAsync() => Task.FromResult(new ScreenshotResult(Device.Current.CaptureScreen()));
     }
 
     public class ScreenshotResult

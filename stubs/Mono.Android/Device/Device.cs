@@ -272,6 +272,13 @@ namespace AndroidDevice
             MainHandler.Post(() => activity.OnRequestPermissionsResult(requestCode, permissions, results));
         }
 
+        // The screen as it is now, shown first if it changed; called on the main thread.
+        public string CaptureScreen()
+        {
+            ShowScreen();
+            return lastScreen;
+        }
+
         void ShowScreen()
         {
             if (Activity is null || Stopped)
