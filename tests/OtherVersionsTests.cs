@@ -41,7 +41,7 @@ public class OtherVersionsTests
         app.Do("tap btnSil");
         var screen = app.Do("tap Evet");
         Assert.Contains("1.\n  Sıra No: 1\n  Referans No: REF-42\n  İlçe: Melikgazi\n  Mahalle: Gesi\n  Başlangıç: 08:30\n  Bitiş: 11:00\n", screen);
-        Assert.DoesNotContain("2.", screen);
+        Assert.DoesNotContain("Sıra No: 2", screen);
         Assert.Null(app.Device.Crash);
     }
 }
