@@ -2,13 +2,13 @@
 // only the members the code calls. No JVM runs here; objects live on the managed side.
 namespace Java.Lang
 {
-    public interface ICharSequence
+    public interface ICharSequence : Android.Runtime.IJavaObject
     {
         int Length();
         string ToString();
     }
 
-    public class Object
+    public partial class Object
     {
     }
 

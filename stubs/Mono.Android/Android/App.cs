@@ -228,6 +228,8 @@ namespace Android.App
 
         internal virtual bool ScreenType(string name, string text) => false;
 
+        internal virtual bool ScreenItem(int number, string target) => false;
+
         internal virtual bool Back()
         {
             if (Cancelable)
@@ -268,6 +270,8 @@ namespace Android.App
         }
 
         internal override bool ScreenType(string name, string text) => view?.ScreenType(name, text) == true;
+
+        internal override bool ScreenItem(int number, string target) => view?.ScreenItem(number, target) == true;
 
         public class Builder : Java.Lang.Object
         {

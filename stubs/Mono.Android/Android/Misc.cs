@@ -75,7 +75,7 @@ namespace Android.Text
 
 namespace Android.Util
 {
-    public interface IAttributeSet { }
+    public interface IAttributeSet : Android.Runtime.IJavaObject { }
 }
 
 namespace Android.InputMethodServices

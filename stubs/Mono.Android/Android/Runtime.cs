@@ -4,6 +4,7 @@ namespace Android.Runtime
     public enum JniHandleOwnership
     {
         DoNotTransfer = 0,
+        TransferLocalRef = 1,
     }
 
     [AttributeUsage(AttributeTargets.All)]

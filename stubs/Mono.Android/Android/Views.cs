@@ -21,7 +21,7 @@ namespace Android.Views
     {
         public View(Context context) { Context = context; }
 
-        protected View(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) { }
+        protected View(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public Context Context { get; }
 
@@ -74,6 +74,8 @@ namespace Android.Views
 
         public ViewGroup(Context context) : base(context) { }
 
+        protected ViewGroup(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
         public int ChildCount => children.Count;
 
         public View GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;
@@ -110,7 +112,10 @@ namespace Android.Views
         public override View FindViewById(int id) =>
             base.FindViewById(id) ?? children.Select(c => c.FindViewById(id)).FirstOrDefault(v => v is not null);
 
-        IEnumerable<View> Shown => children.Where(c => c.Visibility == ViewStates.Visible).ToList();
+        // A bound view (a binding's peer) shows the children of its view on the Java side.
+        ViewGroup Shell => Handle != IntPtr.Zero && Jvm.Deref(Handle) is ViewGroup g ? g : this;
+
+        IEnumerable<View> Shown => Shell.children.Where(c => c.Visibility == ViewStates.Visible).ToList();
 
         public override void RenderScreen(ScreenWriter w)
         {
@@ -156,7 +161,7 @@ namespace Android.Views
         Never = 0,
     }
 
-    public interface IMenuItem
+    public interface IMenuItem : Android.Runtime.IJavaObject
     {
         Java.Lang.ICharSequence TitleFormatted { get; }
 

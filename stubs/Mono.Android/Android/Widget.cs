@@ -79,6 +79,20 @@ namespace Android.Widget
         public FrameLayout(Context context) : base(context) { }
     }
 
+    public class LinearLayout : ViewGroup
+    {
+        public LinearLayout(Context context) : base(context) { }
+
+        protected LinearLayout(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public class Button : TextView
+    {
+        public Button(Context context) : base(context) { }
+
+        public override void RenderScreen(ScreenWriter w) => w.Line("(" + Text + ")");
+    }
+
     public class RelativeLayout : ViewGroup
     {
         public RelativeLayout(Context context) : base(context) { }

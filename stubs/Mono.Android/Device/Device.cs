@@ -367,6 +367,8 @@ namespace AndroidDevice
             if (!int.TryParse(parts[0], out int number))
                 return false;
             string tap = parts.Length == 3 && parts[1] == "tap" ? parts[2] : null;
+            if (Dialogs.Count > 0)
+                return Dialogs[^1].ScreenItem(number, tap);
             return Activity.ContentFrame.ScreenItem(number, tap);
         }
     }

@@ -1,0 +1,21 @@
+using System;
+
+delegate int _JniMarshal_PP_I (IntPtr jnienv, IntPtr klass);
+delegate IntPtr _JniMarshal_PP_L (IntPtr jnienv, IntPtr klass);
+delegate void _JniMarshal_PP_V (IntPtr jnienv, IntPtr klass);
+delegate float _JniMarshal_PPF_F (IntPtr jnienv, IntPtr klass, float p0);
+delegate void _JniMarshal_PPI_V (IntPtr jnienv, IntPtr klass, int p0);
+delegate IntPtr _JniMarshal_PPL_L (IntPtr jnienv, IntPtr klass, IntPtr p0);
+delegate void _JniMarshal_PPL_V (IntPtr jnienv, IntPtr klass, IntPtr p0);
+delegate bool _JniMarshal_PPL_Z (IntPtr jnienv, IntPtr klass, IntPtr p0);
+delegate IntPtr _JniMarshal_PPLI_L (IntPtr jnienv, IntPtr klass, IntPtr p0, int p1);
+delegate IntPtr _JniMarshal_PPLL_L (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1);
+delegate void _JniMarshal_PPLL_V (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1);
+delegate bool _JniMarshal_PPLL_Z (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1);
+delegate void _JniMarshal_PPLLI_V (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1, int p2);
+delegate void _JniMarshal_PPLLL_V (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1, IntPtr p2);
+delegate void _JniMarshal_PPLZ_V (IntPtr jnienv, IntPtr klass, IntPtr p0, bool p1);
+delegate void _JniMarshal_PPLZL_V (IntPtr jnienv, IntPtr klass, IntPtr p0, bool p1, IntPtr p2);
+delegate void _JniMarshal_PPZ_V (IntPtr jnienv, IntPtr klass, bool p0);
+delegate void _JniMarshal_PPZZZIL_V (IntPtr jnienv, IntPtr klass, bool p0, bool p1, bool p2, int p3, IntPtr p4);
+delegate void _JniMarshal_PPZZZILL_V (IntPtr jnienv, IntPtr klass, bool p0, bool p1, bool p2, int p3, IntPtr p4, IntPtr p5);
