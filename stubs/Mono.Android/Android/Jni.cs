@@ -165,12 +165,22 @@ namespace AndroidDevice
         static IEnumerable<string> ClassNamesOf(object javaObject) =>
             javaObject is CallableWrapper w ? ClassNames(w.Peer.GetType()) : ClassNames(javaObject.GetType());
 
-        // The managed type bound to a Java class name by [Register] in the loaded assemblies.
-        static Type BoundType(string name) =>
+        // The managed type registered under a Java class name in the loaded assemblies: a bound
+        // type (DoNotGenerateAcw), or else a managed class Java can create (it is its own Java object).
+        static Type BoundType(string name) => RegisteredType(name, true);
+
+        static Type RegisteredType(string name, bool bound) =>
             AppDomain.CurrentDomain.GetAssemblies()
                 .Where(a => a.GetReferencedAssemblies().Any(r => r.Name == "Mono.Android"))
-                .SelectMany(a => a.GetTypes())
-                .FirstOrDefault(t => t.GetCustomAttribute<RegisterAttribute>(false)?.Name == name && t.GetCustomAttribute<RegisterAttribute>(false).DoNotGenerateAcw);
+                .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t is not null).ToArray(); } })
+                .FirstOrDefault(t => t.GetCustomAttribute<RegisterAttribute>(false) is { } r && r.Name == name && r.DoNotGenerateAcw == bound);
+
+        // Java creates an object of a class named like "com/fenlenor/FileManagerTextView".
+        public static object NewObject(string className, params object[] args)
+        {
+            var type = Class(className).Type ?? RegisteredType(className, false);
+            return type is null ? null : Activator.CreateInstance(type, args);
+        }
 
         internal static JavaClass Class(string name)
         {

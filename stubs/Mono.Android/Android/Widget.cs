@@ -71,7 +71,18 @@ namespace Android.Widget
         // The cursor follows the text as it is typed.
         private protected override void AfterTextChanged() => OnSelectionChanged(Text.Length, Text.Length);
 
-        public override void RenderScreen(ScreenWriter w) => w.Line("[" + Text + "]");
+        // The hint names the field on the text screen: `type <hint> <text>`.
+        public string Hint { get; set; }
+
+        public override void RenderScreen(ScreenWriter w) => w.Line((Hint is null ? "" : Hint + ": ") + "[" + Text + "]");
+
+        public override bool ScreenType(string name, string text)
+        {
+            if (Hint is null || Hint != name)
+                return false;
+            Text = text;
+            return true;
+        }
     }
 
     public class FrameLayout : ViewGroup

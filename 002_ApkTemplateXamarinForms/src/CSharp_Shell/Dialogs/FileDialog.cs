@@ -1,5 +1,9 @@
 using System;
+using System.IO;
 using System.Threading.Tasks;
+using Android.App;
+using Com.Fenlenor;
+using Plugin.CurrentActivity;
 
 namespace CSharp_Shell.Dialogs
 {
@@ -42,9 +46,38 @@ namespace CSharp_Shell.Dialogs
         /// </summary>
         public string[] Selected { get; private set; }
 
+        /// <summary>
+        /// Shows the file browser in a dialog, in this dialog's mode, from CurrentDirectory; the
+        /// task ends when the user leaves it (Back cancels).
+        /// </summary>
         public Task<ExitResult> ShowDialogAsync()
         {
-            throw new NotImplementedException("The file browser view is joined by the file dialog issue.");
+            var done = new TaskCompletionSource<ExitResult>(TaskCreationOptions.RunContinuationsAsynchronously);
+            var activity = CrossCurrentActivity.Current.Activity;
+            activity.RunOnUiThread(() =>
+            {
+                // The browser's root is the external storage when the folder lies in it.
+                string storage = Android.OS.Environment.ExternalStorageDirectory.AbsolutePath;
+                string folder = Path.GetFullPath(string.IsNullOrWhiteSpace(CurrentDirectory) ? storage : CurrentDirectory);
+                string root = folder == storage || folder.StartsWith(storage + "/") ? storage : folder;
+                var view = new FileBrowserView(activity, Mode == FileDialogMode.OpenFolder, false, EnableClipboard, true, (int)Mode, root, folder);
+                AlertDialog dialog = null;
+                view.SelectedEvent += (s, e) =>
+                {
+                    var result = (ExitResult)e.Result;
+                    if (result == ExitResult.ResultOk)
+                        Selected = view.GetSelectedFiles();
+                    done.TrySetResult(result);
+                    dialog.Dismiss();
+                };
+                dialog = new AlertDialog.Builder(activity).SetTitle(Title).SetView(view).Show();
+                dialog.DismissEvent += (s, e) =>
+                {
+                    if (!done.Task.IsCompleted)
+                        view.Exit(FileBrowserView.ResultCanceled);
+                };
+            });
+            return done.Task;
         }
     }
 }

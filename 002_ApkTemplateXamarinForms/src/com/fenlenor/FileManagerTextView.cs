@@ -6,6 +6,7 @@ using System;
 
 namespace com.fenlenor
 {
+    [Android.Runtime.Register("com/fenlenor/FileManagerTextView")]
     public class FileManagerTextView : TextView
     {
         public FileManagerTextView(Context context) : base(context)
