@@ -244,6 +244,9 @@ namespace ApkTemplate_XamarinForms
                     // below.
                     typeof(Ui).GetField("CallingAssembly", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, mainAssembly);
                     global::Xamarin.Forms.Forms.Init(this, savedInstanceState, mainAssembly);
+                    // The program's System.Console reads and writes the console view.
+                    System.Console.SetOut(consoleWriter = new ConsoleLibrary.ConsoleWriter());
+                    System.Console.SetIn(consoleReader = new ConsoleLibrary.ConsoleReader());
 
                     // The program's entry point runs on this background thread, so any UI work
                     // inside it has to marshal to the main thread itself. The theme below is
@@ -468,7 +471,7 @@ namespace ApkTemplate_XamarinForms
                 // On Android 8 and later this makes ongoingNotification non-null, so the handler
                 // always calls StartForeground. A service started with StartForegroundService must
                 // do that within a few seconds or the system stops it.
-                ongoingNotification = string.Empty;
+                ongoingNotification ??= string.Empty;
                 StartForegroundService(servIntent);
             }
             else

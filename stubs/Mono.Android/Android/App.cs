@@ -116,6 +116,13 @@ namespace Android.App
 
         public void Finish() => Device.ActivityFinished(this);
 
+        // Another app answers the intent; the user comes back from it without a result.
+        public void StartActivityForResult(Intent intent, int requestCode)
+        {
+            StartActivity(intent);
+            Device.MainHandler.Post(() => OnActivityResult(requestCode, Result.Canceled, null));
+        }
+
         public override void SetTheme(int resid) => ThemeResId = resid;
 
         public void RunOnUiThread(Action action)
@@ -230,6 +237,8 @@ namespace Android.App
 
         internal virtual bool ScreenItem(int number, string target) => false;
 
+        internal virtual bool ScreenKeys(string keys) => false;
+
         internal virtual bool Back()
         {
             if (Cancelable)
@@ -272,6 +281,8 @@ namespace Android.App
         internal override bool ScreenType(string name, string text) => view?.ScreenType(name, text) == true;
 
         internal override bool ScreenItem(int number, string target) => view?.ScreenItem(number, target) == true;
+
+        internal override bool ScreenKeys(string keys) => view?.ScreenKeys(keys) == true;
 
         public class Builder : Java.Lang.Object
         {

@@ -74,14 +74,29 @@ namespace Android.Widget
         // The hint names the field on the text screen: `type <hint> <text>`.
         public string Hint { get; set; }
 
-        public override void RenderScreen(ScreenWriter w) => w.Line((Hint is null ? "" : Hint + ": ") + "[" + Text + "]");
-
         public override bool ScreenType(string name, string text)
         {
             if (Hint is null || Hint != name)
                 return false;
             Text = text;
             return true;
+        }
+
+        internal Android.Text.IInputFilter[] Filters { get; private set; } = Array.Empty<Android.Text.IInputFilter>();
+
+        public void SetFilters(Android.Text.IInputFilter[] filters) => Filters = filters;
+
+        public override Android.Views.InputMethods.IInputConnection OnCreateInputConnection(Android.Views.InputMethods.EditorInfo outAttrs) => new Android.Views.InputMethods.EditableInputConnection(this);
+
+        public override bool ScreenKeys(string keys) => Android.Views.InputMethods.Keyboard.Type(this, keys);
+
+        // A text of several lines shows each; the field, where the user types, is its last line.
+        public override void RenderScreen(ScreenWriter w)
+        {
+            var lines = Text.Split('\n');
+            foreach (var line in lines[..^1])
+                w.Line(line);
+            w.Line((Hint is null ? "" : Hint + ": ") + "[" + lines[^1] + "]");
         }
     }
 
