@@ -24,6 +24,11 @@ public static class Program
         ("back", BackDemo),
         ("resources", ResourcesDemo),
         ("debug", DebugDemo),
+        ("open", FileDemos.OpenFile),
+        ("openmany", FileDemos.OpenFiles),
+        ("folder", FileDemos.OpenFolder),
+        ("save", FileDemos.SaveFile),
+        ("files", FileDemos.BrowseFiles),
     };
 
     static MainActivity Activity => MainActivity.Instance;

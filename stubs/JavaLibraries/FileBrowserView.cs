@@ -354,7 +354,7 @@ namespace com.fenlenor
                 exit(RESULT_OK);
             }
             if (File.Exists(path))
-                Ask(name + " " + alreadyExistsText + ". " + overwriteFileText, yesText, Chosen);
+                Ask(saveText, name + " " + alreadyExistsText + ". " + overwriteFileText, yesText, Chosen);
             else
                 Chosen();
         }
@@ -455,8 +455,8 @@ namespace com.fenlenor
         }
 
         // Dialogs and menus.
-        void Ask(string message, string yes, Action onYes) =>
-            new AlertDialog.Builder(Context).SetMessage(message)
+        void Ask(string title, string message, string yes, Action onYes) =>
+            new AlertDialog.Builder(Context).SetTitle(title).SetMessage(message)
                 .SetPositiveButton(yes, (s, e) => onYes())
                 .SetNegativeButton(cancelText, null).Show();
 
@@ -504,7 +504,7 @@ namespace com.fenlenor
             Refresh();
         });
 
-        public void deleteDialog(string path, bool isFolder) => Ask(isFolder ? deleteFolderText : deleteFileText, deleteText, () =>
+        public void deleteDialog(string path, bool isFolder) => Ask(deleteText, isFolder ? deleteFolderText : deleteFileText, deleteText, () =>
         {
             if (isFolder)
                 deleteFolder(path);
