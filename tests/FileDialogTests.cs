@@ -205,7 +205,9 @@ public class FileDialogTests
         string shown = null;
         Xamarin.Essentials.MainThread.InvokeOnMainThreadAsync(() =>
         {
-            var view = new FileBrowserView(app.Device.Activity, false, false, true, true, FileBrowserView.FileBrowserModeOpenfile, docs, docs);
+            var view = new FileBrowserView(app.Device.Activity, false, false, true, true, FileBrowserView.FileBrowserModeOpenfile, Path.GetDirectoryName(docs), docs);
+            // The path line is the app's FileManagerTextView.
+            Assert.Equal("files → docs", ((com.fenlenor.FileManagerTextView)view.GetChildAt(0)).Text);
             view.FileSystemChange += (s, e) => changes.Add(e.EventType + " " + e.OldPath + " > " + e.NewPath);
             view.WhiteListedExtensions = new List<string> { ".txt" };
             view.Refresh();
@@ -217,7 +219,7 @@ public class FileDialogTests
             view.MoveFile(Path.Combine(docs, "a.txt"), Path.Combine(docs, "new", "a.txt"));
             Assert.Equal(docs, view.CurrentFolder);
         }).Wait();
-        Assert.Contains("1. sub/ (menu)\n2. [ ] a.txt (menu)\n3. [ ] b.txt (menu)\n(Open)", shown);
+        Assert.Contains("1. ..\n2. sub/ (menu)\n3. [ ] a.txt (menu)\n4. [ ] b.txt (menu)\n(Open)", shown);
         Assert.Equal(new[] { "0  > " + Path.Combine(docs, "new"), "2 " + Path.Combine(docs, "a.txt") + " > " + Path.Combine(docs, "new", "a.txt") }, changes);
     }
 }

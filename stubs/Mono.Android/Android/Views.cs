@@ -79,9 +79,9 @@ namespace Android.Views
 
         protected ViewGroup(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public int ChildCount => children.Count;
+        public int ChildCount => Shell.children.Count;
 
-        public View GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;
+        public View GetChildAt(int index) => index >= 0 && index < ChildCount ? Shell.children[index] : null;
 
         public virtual void AddView(View child) => AddView(child, -1);
 
