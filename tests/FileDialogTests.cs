@@ -1,4 +1,5 @@
 using Com.Fenlenor;
+using Tellh.Com.Recyclertreeview_lib;
 using Xunit;
 
 namespace Tests;
@@ -218,6 +219,7 @@ public class FileDialogTests
             Assert.False(view.CreateFolder(Path.Combine(docs, "new")));
             view.MoveFile(Path.Combine(docs, "a.txt"), Path.Combine(docs, "new", "a.txt"));
             Assert.Equal(docs, view.CurrentFolder);
+            Assert.Equal(docs, view.GetNode(Path.Combine(docs, "b.txt")).GetContainingFolderPath());
         }).Wait();
         Assert.Contains("1. ..\n2. sub/ (menu)\n3. [ ] a.txt (menu)\n4. [ ] b.txt (menu)\n(Open)", shown);
         Assert.Equal(new[] { "0  > " + Path.Combine(docs, "new"), "2 " + Path.Combine(docs, "a.txt") + " > " + Path.Combine(docs, "new", "a.txt") }, changes);

@@ -1,5 +1,5 @@
 // Stand-in for the Java side of Mono.Android (java.lang, java.io and the Java.Interop helpers):
-// only the members the code calls. No JVM runs here; objects live on the managed side.
+// only the members the code calls. No JVM runs here; Android/Jni.cs holds the Java side that a binding reaches.
 namespace Java.Lang
 {
     public interface ICharSequence : Android.Runtime.IJavaObject
