@@ -181,6 +181,12 @@ public class FileDialogTests
         // Pasting where the name is taken is refused.
         app.Do("tap Paste");
         Assert.Contains(app.Output, o => o.Contains("~ toast: a.txt already exists"));
+        // A folder cannot be pasted into itself.
+        app.Do("item 1");
+        MenuOf(app, 2, "Copy");
+        app.Do("item 2");
+        app.Do("tap Paste");
+        Assert.Contains(app.Output, o => o.Contains("into itself"));
         app.Do("item 1");
         MenuOf(app, 2, "Cut");
         // Up to the root (it has no ".." row) and paste: the cut folder moves there.

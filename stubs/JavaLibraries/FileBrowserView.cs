@@ -257,8 +257,22 @@ namespace com.fenlenor
         Button MakeButton(string text, Action click)
         {
             var b = new Button(Context) { Text = text };
-            b.Click += (s, e) => click();
+            b.Click += (s, e) => Try(click);
             return b;
+        }
+
+        // A file-system failure in the user's action is told, and the rows show what is there.
+        void Try(Action action)
+        {
+            try
+            {
+                action();
+            }
+            catch (Exception e) when (e is IOException or UnauthorizedAccessException)
+            {
+                Notify(e.Message);
+                Refresh();
+            }
         }
 
         View Row(TreeNode node)
@@ -457,7 +471,7 @@ namespace com.fenlenor
         // Dialogs and menus.
         void Ask(string title, string message, string yes, Action onYes) =>
             new AlertDialog.Builder(Context).SetTitle(title).SetMessage(message)
-                .SetPositiveButton(yes, (s, e) => onYes())
+                .SetPositiveButton(yes, (s, e) => Try(onYes))
                 .SetNegativeButton(cancelText, null).Show();
 
         void AskName(string title, string text, Action<string> onName)
@@ -467,7 +481,7 @@ namespace com.fenlenor
                 .SetPositiveButton(confirmText, (s, e) =>
                 {
                     if (field.Text.Trim().Length > 0)
-                        onName(field.Text.Trim());
+                        Try(() => onName(field.Text.Trim()));
                 })
                 .SetNegativeButton(cancelText, null).Show();
         }
@@ -534,11 +548,11 @@ namespace com.fenlenor
             }
             foreach (var (title, _) in actions)
                 menu.Menu.Add(title);
-            menu.MenuItemClick += (s, e) =>
+            menu.MenuItemClick += (s, e) => Try(() =>
             {
                 actions.First(a => a.Item1 == e.Item.TitleFormatted.ToString()).Item2();
                 Refresh();
-            };
+            });
             return menu;
         }
 
