@@ -135,7 +135,9 @@ namespace com.fenlenor
             this.enableClipboard = enableClipboard;
             this.enableMenu = enableMenu;
             this.fileBrowserMode = fileBrowserMode;
-            this.root = Path.GetFullPath(string.IsNullOrEmpty(root) ? "/" : root);
+            this.root = string.IsNullOrEmpty(root) || !Directory.Exists(root) ? "/" : Path.GetFullPath(root).TrimEnd('/');
+            if (this.root.Length == 0)
+                this.root = "/";
             this.goToDir = goToDir;
             selectionMode = fileBrowserMode == FILE_BROWSER_MODE_OPENMULTIFILE;
             selectedFiles.Clear();
@@ -158,6 +160,17 @@ namespace com.fenlenor
                 path = "/";
             if (!Directory.Exists(path) || !IsUnder(path, root))
                 path = root;
+            try
+            {
+                Directory.EnumerateFileSystemEntries(path).Any();
+            }
+            catch (UnauthorizedAccessException e)
+            {
+                // A folder the app may not read stays closed.
+                Notify(e.Message);
+                if (currentFolderNode is not null)
+                    return;
+            }
             currentFolderNode = getNode(path);
             Refresh();
         }
