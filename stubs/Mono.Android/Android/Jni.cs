@@ -777,6 +777,15 @@ namespace Java.Lang
     }
 }
 
+namespace Android.Widget
+{
+    // A binding's view class that extends LinearLayout wraps its Java object's handle.
+    public partial class LinearLayout
+    {
+        protected LinearLayout(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+}
+
 namespace Java.Lang
 {
     [Android.Runtime.Register("java/lang/Runnable", "", "")]

@@ -105,11 +105,9 @@ namespace Android.Widget
         public FrameLayout(Context context) : base(context) { }
     }
 
-    public class LinearLayout : ViewGroup
+    public partial class LinearLayout : ViewGroup
     {
         public LinearLayout(Context context) : base(context) { }
-
-        protected LinearLayout(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public class Button : TextView
