@@ -237,6 +237,8 @@ namespace Android.App
 
         internal virtual bool ScreenType(string name, string text) => false;
 
+        internal virtual bool ScreenItem(int number, string target) => false;
+
         internal virtual bool ScreenKeys(string keys) => false;
 
         internal virtual bool Back()
@@ -279,6 +281,8 @@ namespace Android.App
         }
 
         internal override bool ScreenType(string name, string text) => view?.ScreenType(name, text) == true;
+
+        internal override bool ScreenItem(int number, string target) => view?.ScreenItem(number, target) == true;
 
         internal override bool ScreenKeys(string keys) => view?.ScreenKeys(keys) == true;
 

@@ -84,6 +84,17 @@ namespace Android.Widget
         // The cursor follows the text as it is typed.
         private protected override void AfterTextChanged() => OnSelectionChanged(Text.Length, Text.Length);
 
+        // The hint names the field on the text screen: `type <hint> <text>`.
+        public string Hint { get; set; }
+
+        public override bool ScreenType(string name, string text)
+        {
+            if (Hint is null || Hint != name)
+                return false;
+            Text = text;
+            return true;
+        }
+
         internal Android.Text.IInputFilter[] Filters { get; private set; } = Array.Empty<Android.Text.IInputFilter>();
 
         public void SetFilters(Android.Text.IInputFilter[] filters) => Filters = filters;
@@ -103,7 +114,7 @@ namespace Android.Widget
             var lines = shown.Split('\n');
             foreach (var line in lines[..^1])
                 w.Line(line);
-            w.Line("[" + lines[^1] + "]");
+            w.Line((Hint is null ? "" : Hint + ": ") + "[" + lines[^1] + "]");
         }
     }
 
