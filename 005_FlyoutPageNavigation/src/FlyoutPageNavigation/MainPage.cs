@@ -38,8 +38,8 @@ namespace FlyoutPageNavigation
             else { Application.Current.Properties["Ver"] = Ver; }
             if (Application.Current.Properties.ContainsKey("SonVer")) { SonVer = Application.Current.Properties["SonVer"].ToString(); }
             else { Application.Current.Properties["SonVer"] = SonVer; }
-            if (Application.Current.Properties.ContainsKey("ApkPath")) { ApkPath = Application.Current.Properties["ApkPath"].ToString(); }
-            else { Application.Current.Properties["ApkPath"] = ApkPath; }
+            if (Application.Current.Properties.ContainsKey("ApkPathNet")) { ApkPath = Application.Current.Properties["ApkPathNet"].ToString(); }
+            else { Application.Current.Properties["ApkPathNet"] = ApkPath; }
             if (Application.Current.Properties.ContainsKey("Com")) { Com = Application.Current.Properties["Com"].ToString(); }
             else { Application.Current.Properties["Com"] = Com; }
             if (Application.Current.Properties.ContainsKey("Secim")) { Secim = Application.Current.Properties["Secim"].ToString(); }

@@ -13,10 +13,14 @@ namespace AndroidDevice
     {
         static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
         const int QuietMillis = 250;
+        // An animation that goes on with the screen unchanged this long (a flashing label) is no
+        // longer waited for.
+        const int SteadyMillis = 2000;
 
         readonly Looper looper = new Looper();
         readonly HashSet<string> granted = new();
         string lastScreen = string.Empty;
+        long screenChanged;
         Thread mainThread;
         Android.Views.IMenu openMenu;
 
@@ -153,11 +157,12 @@ namespace AndroidDevice
 
         // Waits until the app has been quiet for a while: no message ran on the main thread, the
         // process hardly used the processor (no work going on in the background), no animation
-        // runs and no busy indicator turns. Returns false when the timeout passes first.
+        // runs (or one has run on for a while with the screen unchanged) and no busy indicator
+        // turns. Returns false when the timeout passes first.
         public bool WaitIdle(int timeoutMillis = 30000)
         {
             var process = System.Diagnostics.Process.GetCurrentProcess();
-            long end = System.Environment.TickCount64 + timeoutMillis;
+            long start = System.Environment.TickCount64, end = start + timeoutMillis;
             long quietSince = System.Environment.TickCount64;
             var cpu = process.TotalProcessorTime;
             while (System.Environment.TickCount64 < end)
@@ -169,7 +174,8 @@ namespace AndroidDevice
                 var used = process.TotalProcessorTime - cpu;
                 cpu = process.TotalProcessorTime;
                 long now = System.Environment.TickCount64;
-                if (used.TotalMilliseconds > 10 || now - looper.Queue.LastRun < QuietMillis || looper.Queue.HasDueMessages)
+                bool steady = now - Math.Max(start, screenChanged) >= SteadyMillis;
+                if (used.TotalMilliseconds > 10 || (now - looper.Queue.LastRun < QuietMillis || looper.Queue.HasDueMessages) && !steady)
                     quietSince = now;
                 else if (now - quietSince >= QuietMillis && !IsBusy())
                     return true;
@@ -177,12 +183,13 @@ namespace AndroidDevice
             return false;
         }
 
-        // Asked on the main thread; a main thread that does not answer in time is busy too.
+        // Asked on the main thread; a main thread that does not answer in time is busy too. A
+        // dialog waiting for the user (a picker) is not waited for.
         bool IsBusy()
         {
             bool busy = false;
             var done = new ManualResetEventSlim();
-            if (!looper.Queue.Enqueue(() => { busy = Activity?.ContentFrame.IsBusy == true; done.Set(); }, 0))
+            if (!looper.Queue.Enqueue(() => { busy = Dialogs.Count == 0 && Activity?.ContentFrame.IsBusy == true; done.Set(); }, 0))
                 return false;
             return !done.Wait(1000) || busy;
         }
@@ -288,6 +295,7 @@ namespace AndroidDevice
             if (text == lastScreen)
                 return;
             lastScreen = text;
+            screenChanged = System.Environment.TickCount64;
             Write(text);
         }
 
