@@ -59,6 +59,7 @@ namespace Xamarin.Forms.Platform.Android
             {
                 page.IsPlatformEnabled = true;
                 page.SendAppearing();
+                WebViewRenderer.Attach(page);
             }
             shown = now;
         }

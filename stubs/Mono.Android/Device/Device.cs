@@ -175,7 +175,7 @@ namespace AndroidDevice
                 cpu = process.TotalProcessorTime;
                 long now = System.Environment.TickCount64;
                 bool steady = now - Math.Max(start, screenChanged) >= SteadyMillis;
-                if (used.TotalMilliseconds > 10 || (now - looper.Queue.LastRun < QuietMillis || looper.Queue.HasDueMessages) && !steady)
+                if (used.TotalMilliseconds > 10 || looper.Queue.HasDueMessages || now - looper.Queue.LastRun < QuietMillis && !steady)
                     quietSince = now;
                 else if (now - quietSince >= QuietMillis && !IsBusy())
                     return true;
@@ -183,13 +183,14 @@ namespace AndroidDevice
             return false;
         }
 
-        // Asked on the main thread; a main thread that does not answer in time is busy too. A
-        // dialog waiting for the user (a picker) is not waited for.
+        // Asked on the main thread; a main thread that does not answer in time is busy too, and so
+        // is an activity still starting (no content yet). A dialog waiting for the user (a picker)
+        // is not waited for.
         bool IsBusy()
         {
             bool busy = false;
             var done = new ManualResetEventSlim();
-            if (!looper.Queue.Enqueue(() => { busy = Dialogs.Count == 0 && Activity?.ContentFrame.IsBusy == true; done.Set(); }, 0))
+            if (!looper.Queue.Enqueue(() => { busy = Dialogs.Count == 0 && Activity?.ContentFrame is { } frame && (frame.ChildCount == 0 || frame.IsBusy); done.Set(); }, 0))
                 return false;
             return !done.Wait(1000) || busy;
         }
