@@ -53,9 +53,10 @@ namespace GemBox.Spreadsheet
 
         public ExcelWorksheetCollection Worksheets { get; }
 
+        // The workbook is read from the file's content, whatever its name ends in.
         public static ExcelFile Load(string path)
         {
-            var workbook = new XLWorkbook(path);
+            var workbook = new XLWorkbook(new MemoryStream(File.ReadAllBytes(path)));
             foreach (var sheet in workbook.Worksheets)
             {
                 var lastRow = sheet.LastRowUsed(XLCellsUsedOptions.Contents);

@@ -22,6 +22,9 @@ namespace Xamarin.Forms
 
         public static void Init(Context activity, Bundle bundle, Assembly resourceAssembly)
         {
+            // A new start of the app gets a new animation ticker, on its own main thread.
+            if (Context != activity)
+                Ticker.SetDefault(null);
             Context = activity;
             if (IsInitialized)
                 return;

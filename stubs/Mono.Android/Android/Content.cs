@@ -136,7 +136,12 @@ namespace Android.Content
         public ClipData PrimaryClip
         {
             get => device.ClipboardText is null ? null : ClipData.NewPlainText("text", device.ClipboardText);
-            set => device.ClipboardText = value?.Text;
+            set
+            {
+                // As Android 13 does, the device shows what was copied.
+                device.ClipboardText = value?.Text;
+                device.Notice("copied: " + value?.Text);
+            }
         }
     }
 

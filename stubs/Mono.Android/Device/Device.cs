@@ -1,6 +1,6 @@
 // The device stand-in: it installs the app from an app folder (an unpacked APK), runs the main
 // thread, starts the launcher activity as Android does, shows the screen as indented text after
-// each change and takes the user's commands (tap, type, item, menu, back, quit).
+// each change and takes the user's commands (tap, type, item, menu, back, home, quit).
 using System.Reflection;
 using System.Text;
 using System.Xml.Linq;
@@ -20,7 +20,7 @@ namespace AndroidDevice
         readonly Looper looper = new Looper();
         readonly HashSet<string> granted = new();
         string lastScreen = string.Empty;
-        long screenChanged;
+        long screenChanged, lastCommand;
         Thread mainThread;
         Android.Views.IMenu openMenu;
 
@@ -144,6 +144,7 @@ namespace AndroidDevice
         {
             if (Stopped)
                 return;
+            lastCommand = System.Environment.TickCount64;
             if (line.Trim() == "quit")
             {
                 Stop();
@@ -162,7 +163,7 @@ namespace AndroidDevice
         public bool WaitIdle(int timeoutMillis = 30000)
         {
             var process = System.Diagnostics.Process.GetCurrentProcess();
-            long start = System.Environment.TickCount64, end = start + timeoutMillis;
+            long end = System.Environment.TickCount64 + timeoutMillis;
             long quietSince = System.Environment.TickCount64;
             var cpu = process.TotalProcessorTime;
             while (System.Environment.TickCount64 < end)
@@ -174,7 +175,7 @@ namespace AndroidDevice
                 var used = process.TotalProcessorTime - cpu;
                 cpu = process.TotalProcessorTime;
                 long now = System.Environment.TickCount64;
-                bool steady = now - Math.Max(start, screenChanged) >= SteadyMillis;
+                bool steady = now - Math.Max(lastCommand, screenChanged) >= SteadyMillis;
                 if (used.TotalMilliseconds > 10 || looper.Queue.HasDueMessages || now - looper.Queue.LastRun < QuietMillis && !steady)
                     quietSince = now;
                 else if (now - quietSince >= QuietMillis && !IsBusy())
@@ -308,6 +309,7 @@ namespace AndroidDevice
             {
                 "" => true,
                 "back" => Back(),
+                "home" => Home(),
                 "menu" => Menu(),
                 "tap" => Tap(rest),
                 "type" => TypeText(rest),
@@ -328,6 +330,16 @@ namespace AndroidDevice
                 return true;
             }
             Activity.OnBackPressed();
+            return true;
+        }
+
+        // The user goes to the home screen and opens the app again: stop, then start and resume.
+        bool Home()
+        {
+            Activity.OnPause();
+            Activity.OnStop();
+            Activity.OnStart();
+            Activity.OnResume();
             return true;
         }
 
