@@ -115,11 +115,13 @@ public class FlyoutPageNavigationTests
     }
 
     [Fact]
-    public void SearchWithAnEmptyTermListsEveryPointAndWithoutAWorkbookShowsTheLoadError()
+    public void WithoutAWorkbookSearchAndMissingRecordsShowTheLoadErrorAndAnEmptyTermListsEveryPoint()
     {
         using var app = new AppRun();
         Assert.Contains("[alert] ⚠️ Hata!!!\n  Could not find file", app.Do("tap Ara"));
         app.Do("tap OK");
+        Assert.Contains("[alert] ⚠️ Hata!!!\n  Could not find file", Open(app, 2));
+        Assert.DoesNotContain("(busy)", app.Do("tap OK"));
         Pick(app, Workbook(app.DataFolder));
         app.Do("tap OK");
         Open(app, 1);

@@ -362,8 +362,9 @@ namespace Xamarin.Forms.Platform.Android
             return true;
         }
 
+        // An open alert waits for the user, whatever turns behind it.
         public override bool IsBusy =>
-            ChildCount > 0 ? base.IsBusy : ShownViews().OfType<ActivityIndicator>().Any(i => i.IsRunning);
+            ChildCount > 0 ? base.IsBusy : alerts.Count == 0 && ShownViews().OfType<ActivityIndicator>().Any(i => i.IsRunning);
 
         // Back closes an open alert, then a presented flyout menu, then pops a modal or a
         // navigation stack; false when there is nothing to go back from.
