@@ -1,7 +1,8 @@
 // Stand-in for Xamarin.Essentials on Android (the NuGet package only throws on .NET): the members
 // the code calls, answered by the device. AppInfo reads the installed manifest, Preferences persist
 // to a file in the app's data folder, MainThread is the device's main thread, Clipboard its
-// clipboard, Launcher hands the address to the device and FilePicker asks on the text screen.
+// clipboard, Launcher hands the address to the device and FilePicker asks on the text screen (the
+// app gets a copy of the picked file).
 using System.Text.Json;
 using Android.App;
 using Android.Content;
@@ -138,11 +139,17 @@ namespace Xamarin.Essentials
 
     public static class FilePicker
     {
-        // The device's picker asks for a path on the text screen; null when the user cancels.
+        // The device's picker asks for a path on the text screen; null when the user cancels. As
+        // on Android, the app gets a copy of the picked file in its cache folder.
         public static async Task<FileResult> PickAsync(PickOptions options = null)
         {
             var path = await Device.Current.AskAsync("Pick a file", "path");
-            return string.IsNullOrEmpty(path) ? null : new FileResult(path);
+            if (string.IsNullOrEmpty(path))
+                return null;
+            var copy = Path.Combine(Platform.AppContext.DataDir.AbsolutePath, "cache", Path.GetFileName(path));
+            Directory.CreateDirectory(Path.GetDirectoryName(copy));
+            File.Copy(path, copy, true);
+            return new FileResult(copy);
         }
     }
 
