@@ -197,7 +197,8 @@ public class FlyoutPageNavigationTests
     public void SettingsDownloadExportEditResetAndShareTheAppLink()
     {
         using var app = new AppRun();
-        using var served = new Served(File.ReadAllBytes(Workbook(app.DataFolder)));
+        var workbook = Workbook(app.DataFolder);
+        using var served = new Served(File.ReadAllBytes(workbook));
         var shown = Open(app, 5);
         Assert.Contains("Dosya Yok!!!\n(İndir)\nGüncelleme Var!!!\nUygulama : Wellavex Rehberim 1.0\nEn son versiyon : Hata: İçerik alınamadı.3\n(Apk İndir : Hata: İçerik alınamadı.4)", shown);
 
@@ -209,6 +210,13 @@ public class FlyoutPageNavigationTests
         Assert.Contains("Dosya başarıyla kopyalandı.", app.Do("tap Dışa Aktar"));
         Assert.True(File.Exists(Path.Combine(app.DataFolder, "sdcard", "Documents", "Hata: İçerik alınamadı.2")));
         app.Do("tap OK");
+        // A new workbook replaces the one kept before; a reset keeps it.
+        var kept = Directory.GetFiles(app.DataFolder, "Hata*", SearchOption.AllDirectories).Single(f => !f.Contains("sdcard"));
+        app.Do("tap Dosya Seç");
+        app.Do("type path " + workbook);
+        app.Do("tap OK");
+        app.Do("tap OK");
+        Assert.False(File.Exists(kept));
 
         app.Do("type txtİletişim biz@ornek.example");
         app.Do("tap WhatsApp");
@@ -219,6 +227,7 @@ public class FlyoutPageNavigationTests
         Assert.Contains("txtKime: [biz@ornek.example]", Open(app, 4));
         shown = Open(app, 5);
         shown = app.Do("tap Sıfırla");
+        Assert.Single(Directory.GetFiles(app.DataFolder, "nokta.xlsx", SearchOption.AllDirectories), f => f.Contains("cache"));
 
         Assert.Contains("~ open https://wa.me/?text=Wellavex%20Rehberim%20uygulama%20linki%20(Hata:%20%C4%B0%C3%A7erik%20al%C4%B1namad%C4%B1.3)%0A%0A%E2%9A%A0%EF%B8%8FChrome%20ile%20indirin.%0A%0AHata%3A%20%C4%B0%C3%A7erik%20al%C4%B1namad%C4%B1.4\n"
             + "~ android.intent.action.SEND\n  email: \n  subject: Wellavex Rehberim uygulama link (Hata: İçerik alınamadı.3)\n  text: Hata: İçerik alınamadı.4\n"
