@@ -1,6 +1,6 @@
 // The device stand-in: it installs the app from an app folder (an unpacked APK), runs the main
 // thread, starts the launcher activity as Android does, shows the screen as indented text after
-// each change and takes the user's commands (tap, hold, swipe, type, enter, item, menu, back, quit).
+// each change and takes the user's commands (tap, hold, swipe, type, enter, item, menu, back, home, quit).
 using System.Reflection;
 using System.Text;
 using System.Xml.Linq;
@@ -13,10 +13,14 @@ namespace AndroidDevice
     {
         static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
         const int QuietMillis = 250;
+        // An animation that goes on with the screen unchanged this long (a flashing label) is no
+        // longer waited for.
+        const int SteadyMillis = 2000;
 
         readonly Looper looper = new Looper();
         readonly HashSet<string> granted = new();
         string lastScreen = string.Empty;
+        long screenChanged, lastCommand;
         Thread mainThread;
         Android.Views.IMenu openMenu;
 
@@ -144,6 +148,7 @@ namespace AndroidDevice
         {
             if (Stopped)
                 return;
+            lastCommand = System.Environment.TickCount64;
             if (line.Trim() == "quit")
             {
                 Stop();
@@ -157,7 +162,8 @@ namespace AndroidDevice
 
         // Waits until the app has been quiet for a while: no message ran on the main thread, the
         // process hardly used the processor (no work going on in the background), no animation
-        // runs and no busy indicator turns. Returns false when the timeout passes first.
+        // runs (or one has run on for a while with the screen unchanged) and no busy indicator
+        // turns. Returns false when the timeout passes first.
         public bool WaitIdle(int timeoutMillis = 30000)
         {
             var process = System.Diagnostics.Process.GetCurrentProcess();
@@ -173,7 +179,8 @@ namespace AndroidDevice
                 var used = process.TotalProcessorTime - cpu;
                 cpu = process.TotalProcessorTime;
                 long now = System.Environment.TickCount64;
-                if (used.TotalMilliseconds > 10 || now - looper.Queue.LastRun < QuietMillis || looper.Queue.HasDueMessages)
+                bool steady = now - Math.Max(lastCommand, screenChanged) >= SteadyMillis;
+                if (used.TotalMilliseconds > 10 || looper.Queue.HasDueMessages || now - looper.Queue.LastRun < QuietMillis && !steady)
                     quietSince = now;
                 else if (now - quietSince >= QuietMillis && !IsBusy())
                     return true;
@@ -181,12 +188,14 @@ namespace AndroidDevice
             return false;
         }
 
-        // Asked on the main thread; a main thread that does not answer in time is busy too.
+        // Asked on the main thread; a main thread that does not answer in time is busy too, and so
+        // is an activity still starting (no content yet). A dialog waiting for the user (a picker)
+        // is not waited for.
         bool IsBusy()
         {
             bool busy = false;
             var done = new ManualResetEventSlim();
-            if (!looper.Queue.Enqueue(() => { busy = Activity?.ContentFrame.IsBusy == true; done.Set(); }, 0))
+            if (!looper.Queue.Enqueue(() => { busy = Dialogs.Count == 0 && Activity?.ContentFrame is { } frame && (frame.ChildCount == 0 || frame.IsBusy); done.Set(); }, 0))
                 return false;
             return !done.Wait(1000) || busy;
         }
@@ -299,6 +308,7 @@ namespace AndroidDevice
             if (text == lastScreen)
                 return;
             lastScreen = text;
+            screenChanged = System.Environment.TickCount64;
             Write(text);
         }
 
@@ -310,6 +320,7 @@ namespace AndroidDevice
             {
                 "" => true,
                 "back" => Back(),
+                "home" => Home(),
                 "menu" => Menu(),
                 "tap" => Tap(rest),
                 "hold" => Hold(rest),
@@ -333,6 +344,16 @@ namespace AndroidDevice
                 return true;
             }
             Activity.OnBackPressed();
+            return true;
+        }
+
+        // The user goes to the home screen and opens the app again: stop, then start and resume.
+        bool Home()
+        {
+            Activity.OnPause();
+            Activity.OnStop();
+            Activity.OnStart();
+            Activity.OnResume();
             return true;
         }
 
