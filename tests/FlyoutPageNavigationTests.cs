@@ -297,7 +297,7 @@ public class FlyoutPageNavigationTests
     }
 
     [Fact]
-    public void SleepSavesTheLastPageAndTheAppBringsItBackOnItsReturn()
+    public void SleepSavesTheLastPageAndTheAppBringsItBackOnItsReturnAndNextStart()
     {
         using var app = new AppRun();
         Open(app, 5);
@@ -313,5 +313,12 @@ public class FlyoutPageNavigationTests
         var store = File.ReadAllText(Directory.GetFiles(app.DataFolder, "PropertyStore.forms", SearchOption.AllDirectories).Single());
         Assert.Contains("FlyoutPageNavigation.Hakkında, FlyoutPageNavigation", store);
         Assert.Contains("biz@ornek.example", store);
+
+        // The next start shows the splash, then the last page in the flyout page.
+        app.Device.Stop();
+        var next = AndroidDevice.Device.Start(AppRun.AppFolder, app.DataFolder);
+        next.WaitIdle();
+        next.Stop();
+        Assert.Contains("# Hakkında", next.Screen);
     }
 }

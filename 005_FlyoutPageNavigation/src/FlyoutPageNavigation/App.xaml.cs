@@ -18,11 +18,12 @@ namespace FlyoutPageNavigation
         }
 
         /// <summary>
-        /// MainPage is still the splash here, so LoadLastPage finds no FlyoutPage and restores
-        /// nothing on a cold start.
+        /// MainPage is still the splash here, so the last page is loaded once the splash has put
+        /// the flyout page in its place.
         /// </summary>
         protected override void OnStart()
         {
+            PropertyChanged += (s, e) => { if (e.PropertyName == nameof(MainPage)) LoadLastPage(); };
             Device.BeginInvokeOnMainThread(async () =>
             {
                 // Uygulama başlatıldığında son acıklan sayfayı yükle
