@@ -29,6 +29,16 @@ sealed class AppRun : IDisposable
 
     public IReadOnlyList<string> Output { get { lock (output) return output.ToList(); } }
 
+    // The screen once it shows text (a program that sleeps, or gets no processor for a while,
+    // looks idle to the device).
+    public string WaitFor(string text)
+    {
+        for (int i = 0; i < 200 && !Screen.Contains(text); i++)
+            Thread.Sleep(100);
+        Xunit.Assert.Contains(text, Screen);
+        return Screen;
+    }
+
     public string Do(string command)
     {
         Device.WaitIdle();

@@ -14,7 +14,7 @@ public class FileDialogTests
     static AppRun Example(out string docs)
     {
         var app = new AppRun(Path.Combine(AppContext.BaseDirectory, "examples", "ShellExample"));
-        WaitFor(app, "[Pick one: ]");
+        app.WaitFor("[Pick one: ]");
         docs = Path.Combine(app.Device.Activity.FilesDir.AbsolutePath, "docs");
         Directory.CreateDirectory(Path.Combine(docs, "sub"));
         File.WriteAllText(Path.Combine(docs, "a.txt"), "alpha");
@@ -23,19 +23,11 @@ public class FileDialogTests
         return app;
     }
 
-    static string WaitFor(AppRun app, string text)
-    {
-        for (int i = 0; i < 100 && !app.Screen.Contains(text); i++)
-            Thread.Sleep(100);
-        Assert.Contains(text, app.Screen);
-        return app.Screen;
-    }
-
     // Opens a demo's dialog and goes into docs.
     static string Open(AppRun app, string demo)
     {
         app.Do("enter " + demo);
-        WaitFor(app, "files\n");
+        app.WaitFor("files\n");
         return app.Do("item 1");
     }
 
@@ -51,7 +43,7 @@ public class FileDialogTests
         app.Do("item 3");
         Assert.Contains("3. [ ] a.txt (menu)\n  4. [x] b.txt (menu)", app.Do("item 4"));
         app.Do("tap Open");
-        WaitFor(app, "Opened " + Path.Combine(docs, "b.txt") + ": beta");
+        app.WaitFor("Opened " + Path.Combine(docs, "b.txt") + ": beta");
     }
 
     [Fact]
@@ -64,7 +56,7 @@ public class FileDialogTests
         Assert.Contains("[ ] a.txt (menu)\n  4. [x] b.txt", app.Do("item 3"));
         app.Do("tap Select all");
         app.Do("tap Open");
-        WaitFor(app, "Opened 3 files:\n  " + Path.Combine(docs, "b.txt") + "\n  " + Path.Combine(docs, "a.txt") + "\n  " + Path.Combine(docs, "sub", "c.txt"));
+        app.WaitFor("Opened 3 files:\n  " + Path.Combine(docs, "b.txt") + "\n  " + Path.Combine(docs, "a.txt") + "\n  " + Path.Combine(docs, "sub", "c.txt"));
     }
 
     [Fact]
@@ -75,7 +67,7 @@ public class FileDialogTests
         Assert.DoesNotContain("a.txt", screen);
         app.Do("item 2");
         app.Do("tap Open");
-        WaitFor(app, "Folder " + Path.Combine(docs, "sub") + " holds 1 entries.");
+        app.WaitFor("Folder " + Path.Combine(docs, "sub") + " holds 1 entries.");
     }
 
     [Fact]
@@ -85,7 +77,7 @@ public class FileDialogTests
         Open(app, "save");
         app.Do("type Filename note.txt");
         app.Do("tap Save");
-        WaitFor(app, "Saved " + Path.Combine(docs, "note.txt"));
+        app.WaitFor("Saved " + Path.Combine(docs, "note.txt"));
 
         Open(app, "save");
         Assert.Contains("Filename: [a.txt]", app.Do("item 3"));
@@ -94,7 +86,7 @@ public class FileDialogTests
         Assert.Equal("alpha", File.ReadAllText(Path.Combine(docs, "a.txt")));
         app.Do("tap Save");
         app.Do("tap Yes");
-        WaitFor(app, "Saved " + Path.Combine(docs, "a.txt"));
+        app.WaitFor("Saved " + Path.Combine(docs, "a.txt"));
         Assert.Equal("Saved by ShellExample.", File.ReadAllText(Path.Combine(docs, "a.txt")));
     }
 
@@ -104,10 +96,10 @@ public class FileDialogTests
         using var app = Example(out _);
         Open(app, "open");
         app.Do("tap Cancel");
-        WaitFor(app, "Nothing opened.");
+        app.WaitFor("Nothing opened.");
         Open(app, "save");
         app.Do("back");
-        WaitFor(app, "Not saved.");
+        app.WaitFor("Not saved.");
         Assert.DoesNotContain("[dialog] Save as", app.Screen);
     }
 

@@ -20,26 +20,16 @@ public class ShellTests
     static AppRun Example()
     {
         var app = new AppRun(ExampleFolder);
-        WaitFor(app, "[Pick one: ]");
+        app.WaitFor("[Pick one: ]");
         return app;
     }
 
     static MainActivity Activity(AppRun app) => (MainActivity)app.Device.Activity;
 
-    // The screen once it shows text (a program that sleeps, or gets no processor for a while,
-    // looks idle to the device).
-    static string WaitFor(AppRun app, string text)
-    {
-        for (int i = 0; i < 200 && !app.Screen.Contains(text); i++)
-            Thread.Sleep(100);
-        Assert.Contains(text, app.Screen);
-        return app.Screen;
-    }
-
     static string Do(AppRun app, string command, string shows)
     {
         app.Do(command);
-        return WaitFor(app, shows);
+        return app.WaitFor(shows);
     }
 
     static void OnMain(Action action) => Xamarin.Essentials.MainThread.InvokeOnMainThreadAsync(action).Wait();
