@@ -53,10 +53,10 @@ public class EntryPointTests
 
         // Main(string[] args) is called although no arguments are given.
         CSharpShellExtensions.InvokeEntryPoint(Program("Demo", "Main", typeof(void), new[] { typeof(string[]) }, nameof(Callbacks.Record)));
-        // An awaitable entry point is waited for.
-        CSharpShellExtensions.InvokeEntryPoint(Program("<Program>$", "<Main>$", typeof(Task), Type.EmptyTypes, nameof(Callbacks.RecordLater)));
+        // Top-level statements, under the type name the compiler gives; an awaitable entry point is waited for.
+        CSharpShellExtensions.InvokeEntryPoint(Program("Program", "<Main>$", typeof(Task), Type.EmptyTypes, nameof(Callbacks.RecordLater)));
 
-        Assert.Equal(new[] { "Demo.Main", "<Program>$.<Main>$" }, Calls);
+        Assert.Equal(new[] { "Demo.Main", "Program.<Main>$" }, Calls);
     }
 
     [Fact]

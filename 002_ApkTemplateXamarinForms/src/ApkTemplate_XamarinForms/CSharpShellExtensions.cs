@@ -123,8 +123,8 @@ namespace ApkTemplate_XamarinForms
             //Find main entry point by loops 
             foreach (Type type in types)
             {
-                //Top-level statements entry point
-                if (type.Name == "<Program>$")
+                //Top-level statements entry point (the compiler names its type "<Program>$" or "Program")
+                if (type.Name == "<Program>$" || type.Name == "Program" && type.GetMethod("<Main>$", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public) != null)
                 {
                     startMethod = type.GetMethods(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)?.FirstOrDefault(x => x.Name == "<Main>$");
                 }
