@@ -110,9 +110,9 @@ public class ShellTests
     {
         using var app = Example();
 
-        var screen = Do(app, "enter service", "Service stopped.");
+        var screen = Do(app, "enter service", "Stop asked:");
 
-        Assert.Contains("Service started (start 1).\n  Stopping: True\n  Service stopped.", screen);
+        Assert.Contains("Service started (start 1).\n  Service stopped.\n  Stop asked: True", screen);
         Assert.Contains("~ notification: ShellExample is running", app.Output);
     }
 

@@ -106,8 +106,10 @@ public static class Program
         Ui.ServiceDestroy += onDestroy;
         Activity.InvokeStartService("ShellExample is running");
         started.Wait(5000);
-        Console.WriteLine("Stopping: " + Activity.InvokeStopService());
+        // The service stops on the UI thread; its line comes first, then the answer to the ask.
+        var stopping = Activity.InvokeStopService();
         stopped.Wait(5000);
+        Console.WriteLine("Stop asked: " + stopping);
         Ui.ServiceStartCommand -= onStart;
         Ui.ServiceDestroy -= onDestroy;
     }
