@@ -103,15 +103,27 @@ namespace AndroidSimpleViewTabs{
         }
 
         /// <summary>
-        /// Moves only the strip's child view; the tabs list, content views and Index values keep
-        /// their old order.
+        /// Moves the tab in every index-aligned list, renumbers Index, and gives each strip
+        /// position the title of the tab now at that index; the shown tab stays shown.
         /// </summary>
         public void MoveTab(int fromIndex, int toIndex) {
-            // The TabLayout's first child is the strip holding one view per tab.
-            var viewGroup = (ViewGroup) TabLayout.GetChildAt(0);
-            var tab = viewGroup.GetChildAt(fromIndex);
-            viewGroup.RemoveViewAt(fromIndex);
-            viewGroup.AddView(tab, toIndex);
+            var current = CurrentTab;
+            Move(tabs, fromIndex, toIndex);
+            Move(tabIcons, fromIndex, toIndex);
+            Move(tabContentViews, fromIndex, toIndex);
+            Move(tabTextViews, fromIndex, toIndex);
+            // The strip keeps its tab views in TabLayout's order; only their titles change places.
+            for (int i = 0; i < tabs.Count; i++) {
+                tabs[i].Index = i;
+                TabLayout.GetTabAt(i).SetCustomView((View)tabTextViews[i].Parent);
+            }
+            ChangeTab(current, false);
+        }
+
+        private static void Move<T>(List<T> list, int fromIndex, int toIndex) {
+            var item = list[fromIndex];
+            list.RemoveAt(fromIndex);
+            list.Insert(toIndex, item);
         }
 
         public SimpleTab CurrentTab => GetTabAt(CurrentTabIndex);
@@ -387,6 +399,7 @@ namespace AndroidSimpleViewTabs{
             int[] attrs = { Resource.Attribute.selectableItemBackground };
             var typedArray = _context.ObtainStyledAttributes(attrs);
             int backgroundResource = typedArray.GetResourceId(0, 0);
+            typedArray.Recycle();
             txt.SetBackgroundResource(backgroundResource);
             txt.SetAllCaps(false);
             tabTextViews.Add(txt);

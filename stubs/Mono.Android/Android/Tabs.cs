@@ -3,8 +3,8 @@
 // padding, backgrounds, tags and long clicks of views, text sizes, touch events and the gesture
 // detector that finds a fling in them, display metrics and dimensions, styled attributes, and the
 // colour, layer and bitmap drawables. On the text screen a TabLayout is one line of tab titles,
-// the selected one between stars; a long press reaches a view through ScreenHold and a swipe
-// through ScreenSwipe.
+// the one at the selected position between stars; a long press reaches a view through ScreenHold
+// and a swipe through ScreenSwipe.
 using Android.Content;
 using Android.Content.Res;
 using Android.Graphics;
@@ -40,13 +40,18 @@ namespace Android.Content.Res
         }
     }
 
+    // Once recycled it goes back to the pool and may no longer be read.
     public sealed class TypedArray : Java.Lang.Object
     {
         readonly int[] resourceIds;
+        bool recycled;
 
         internal TypedArray(int length) { resourceIds = new int[length]; }
 
-        public int GetResourceId(int index, int defValue) => resourceIds[index] != 0 ? resourceIds[index] : defValue;
+        public int GetResourceId(int index, int defValue) => recycled ? throw new InvalidOperationException("Cannot make calls to a recycled instance!")
+            : resourceIds[index] != 0 ? resourceIds[index] : defValue;
+
+        public void Recycle() => recycled = true;
     }
 }
 
@@ -244,7 +249,8 @@ namespace Google.Android.Material.Tabs
 {
     // Material's tab strip: its first child is the strip (a horizontal LinearLayout) that holds a
     // TabView for each tab, and a tab's custom view goes inside its TabView. The first tab added
-    // is selected, and selecting a tab raises TabSelected.
+    // is selected, and selecting a tab raises TabSelected. The selection shows on the strip's
+    // child at the selected position, as Material draws its indicator.
     public class TabLayout : FrameLayout
     {
         public const int ModeScrollable = 0;
@@ -313,8 +319,8 @@ namespace Google.Android.Material.Tabs
         // The titles in the order the strip shows them.
         public override void RenderScreen(ScreenWriter w)
         {
-            var titles = Enumerable.Range(0, strip.ChildCount).Select(i => (TabView)strip.GetChildAt(i))
-                .Select(v => v.Tab == selected ? "*(" + Title(v) + ")*" : "(" + Title(v) + ")");
+            var titles = Enumerable.Range(0, strip.ChildCount)
+                .Select(i => i == SelectedTabPosition ? "*(" + Title(strip.GetChildAt(i)) + ")*" : "(" + Title(strip.GetChildAt(i)) + ")");
             w.Line("tabs: " + string.Join(" ", titles));
         }
 
@@ -338,9 +344,11 @@ namespace Google.Android.Material.Tabs
 
             public TabView View { get; }
 
+            // A view shown in another tab's view is taken from there first, as Material does.
             public Tab SetCustomView(View view)
             {
                 View.RemoveAllViews();
+                (view?.Parent as ViewGroup)?.RemoveView(view);
                 if (view is not null)
                     View.AddView(view);
                 CustomView = view;
