@@ -26,11 +26,20 @@ public class EntryPointTests
         public static void RecordNumber(string name, int number) => Record(name + "(" + number + ")");
     }
 
-    // static: false makes an instance method; a method taking an int reports it too.
-    static Assembly Program(string typeName, string methodName, Type returns, Type[] parameters, string callback, bool isStatic = true, bool onUiThread = false)
+    // static: false makes an instance method; a method taking an int reports it too. An earlier
+    // type gets the same method before the type named.
+    static Assembly Program(string typeName, string methodName, Type returns, Type[] parameters, string callback, bool isStatic = true, bool onUiThread = false, string earlierType = null)
     {
         var assembly = AssemblyBuilder.DefineDynamicAssembly(new AssemblyName("Program" + Guid.NewGuid().ToString("N")), AssemblyBuilderAccess.Run);
-        var type = assembly.DefineDynamicModule("Program").DefineType(typeName, TypeAttributes.Public | (isStatic ? TypeAttributes.Abstract | TypeAttributes.Sealed : 0));
+        var module = assembly.DefineDynamicModule("Program");
+        foreach (var name in new[] { earlierType, typeName }.Where(n => n is not null))
+            DefineType(module, name, methodName, returns, parameters, callback, isStatic, onUiThread);
+        return assembly;
+    }
+
+    static void DefineType(ModuleBuilder module, string typeName, string methodName, Type returns, Type[] parameters, string callback, bool isStatic, bool onUiThread)
+    {
+        var type = module.DefineType(typeName, TypeAttributes.Public | (isStatic ? TypeAttributes.Abstract | TypeAttributes.Sealed : 0));
         if (!isStatic)
             type.DefineDefaultConstructor(MethodAttributes.Public);
         var method = type.DefineMethod(methodName, MethodAttributes.Public | (isStatic ? MethodAttributes.Static : 0), returns, parameters);
@@ -43,7 +52,6 @@ public class EntryPointTests
         il.Emit(OpCodes.Call, typeof(Callbacks).GetMethod(callback));
         il.Emit(OpCodes.Ret);
         type.CreateType();
-        return assembly;
     }
 
     [Fact]
@@ -66,8 +74,9 @@ public class EntryPointTests
 
         // An instance Main(string[] args) is called on an instance of its type.
         CSharpShellExtensions.InvokeEntryPoint(Program("Demo", "Main", typeof(void), new[] { typeof(string[]) }, nameof(Callbacks.Record), isStatic: false));
-        // A named entry point gets the one argument the name gives.
-        CSharpShellExtensions.InvokeEntryPoint(Program("Demo.Tools", "Start", typeof(void), new[] { typeof(int) }, nameof(Callbacks.RecordNumber)), "Demo.Tools.Start(5)");
+        // A named entry point runs in the type it names, not in an earlier one with the same
+        // method, and gets the one argument the name gives.
+        CSharpShellExtensions.InvokeEntryPoint(Program("Demo.Tools", "Start", typeof(void), new[] { typeof(int) }, nameof(Callbacks.RecordNumber), earlierType: "Demo.Other"), "Demo.Tools.Start(5)");
         // [MainOnUiThread] runs Main on the UI thread; otherwise it runs on the calling thread.
         using (new AppRun(Path.Combine(AppContext.BaseDirectory, "examples", "ShellExample")))
         {

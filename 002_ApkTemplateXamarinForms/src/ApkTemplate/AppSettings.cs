@@ -50,12 +50,11 @@ internal static class AppSettings
 		Type type = GeneratedType;
 		if (type == null)
 		{
-			// Without the generated type, defValue is returned only when default(T) equals int 0
-			// (T is int); reference types and other value types get default(T).
+			// Without the generated type every setting takes the caller's default, whatever T is.
 			if (default(T) == null)
-				return default(T);
+				return defValue;
 			if (!default(T).Equals(0))
-				return default(T);
+				return defValue;
 			return defValue;
 		}
 

@@ -115,8 +115,9 @@ namespace ApkTemplate_XamarinForms
             if (entryPoint != null)
             {
                 string[] arr = entryPoint.Trim().Split('.');
-                // Only the method name is used for the search; namespace and type filter types
-                // only after a match.
+                // The method is looked for in the named type only.
+                if (arr.Length == 3)
+                    types = types.Where(x => x.Namespace == arr[0] && x.Name == arr[1]);
                 methodName = arr[2].Split('(').First().Trim();
             }
 
@@ -155,17 +156,23 @@ namespace ApkTemplate_XamarinForms
                                     {
                                         args = ConvertArgs(startMethod, argsString.Split(','));
                                     }
-                                    catch { }
+                                    catch (Exception e)
+                                    {
+                                        throw new Exception("Error: Entry point arguments do not fit - " + entryPoint, e);
+                                    }
                                 }
                             }
                         }
                     }
 
                     // A Main marked [MainOnUiThread] runs on the UI thread; this thread waits for it.
+                    bool ran;
                     if (startMethod.IsDefined(typeof(CSharpShell.MainOnUiThreadAttribute)))
-                        Xamarin.Essentials.MainThread.InvokeOnMainThreadAsync(() => InvokeMethod(startMethod, args)).Wait();
+                        ran = Xamarin.Essentials.MainThread.InvokeOnMainThreadAsync(() => InvokeMethod(startMethod, args)).Result;
                     else
-                        InvokeMethod(startMethod, args);
+                        ran = InvokeMethod(startMethod, args);
+                    if (!ran)
+                        throw new Exception("Error: Entry point could not be called with its arguments - " + entryPoint);
                     return;
                 }
             }

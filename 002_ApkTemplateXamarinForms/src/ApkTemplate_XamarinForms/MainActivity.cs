@@ -432,14 +432,17 @@ namespace ApkTemplate_XamarinForms
             }
         }
 
-        // Each call subscribes a new handler to Ui.ServiceStartCommand before the service is
-        // started. The lambda captures the ongoingNotification parameter itself, so the assignment
-        // made further down is what the handler sees.
+        // Each call subscribes a handler to Ui.ServiceStartCommand before the service is started;
+        // it runs for that start and then unsubscribes. The lambda captures the
+        // ongoingNotification parameter itself, so the assignment made further down is what the
+        // handler sees.
         public void InvokeStartService(string ongoingNotification = null, NotificationChannel chan = null)
         {
             Intent servIntent = new Intent(this, typeof(XamarinFormsUiLib.Service));
-            Ui.ServiceStartCommand += (s, e) =>
+            EventHandler<StartCommandArgs> onStart = null;
+            Ui.ServiceStartCommand += onStart = (s, e) =>
             {
+                Ui.ServiceStartCommand -= onStart;
                 if (ongoingNotification is not null)
                 {
                     if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.O)
@@ -606,6 +609,7 @@ namespace ApkTemplate_XamarinForms
 
             // play the buffer!
 
+            StopTone();
             audioTrack = new AudioTrack(
                   Android.Media.Stream.Music,
                   sampleRate,
