@@ -193,5 +193,18 @@ public class ShellTests
         CodeDebugUtils.DoDebug(5, filePath: "B.cs", methodName: "N");
         CodeDebugUtils.LastExecutedLineChanged -= onLine;
         Assert.Equal(new[] { "B.cs:5" }, lines);
+
+        // The async entry points record the method that called them, not their own lambda.
+        CodeDebugUtils.DoDebugAsync(6, filePath: "B.cs").Wait();
+        Assert.Equal(nameof(DebuggerKeepsLocalsPerFileAndPausesOnlyWhileDebugging), CodeDebugUtils.currentMethod.Name);
+        CSharp_Shell.DebugUtils.DoDebugAsync(1).Wait();
+        Assert.Equal(nameof(DebuggerKeepsLocalsPerFileAndPausesOnlyWhileDebugging), CSharp_Shell.DebugUtils.currentMethod.Name);
+
+        // WaitForStep pauses until the step is released through DebugMode, as DoDebug does.
+        DebugMode.mre = null;
+        var step = Task.Run(CodeDebugUtils.WaitForStep);
+        Assert.True(SpinWait.SpinUntil(() => DebugMode.mre is not null, 5000));
+        DebugMode.mre.Set();
+        Assert.True(step.Wait(5000));
     }
 }

@@ -22,7 +22,7 @@ public static class CodeDebugUtils
     public static event EventHandler<string>? CurrentExecutingFileChanged;
     public static event EventHandler<ExecutedLineArgs>? LastExecutedLineChanged;
 
-    public static async Task DoDebugAsync(
+    public static Task DoDebugAsync(
         int currentLine,
         bool? hasHitBreakpoint = null,
         VariableReadReference? classInstanance = null,
@@ -31,7 +31,14 @@ public static class CodeDebugUtils
         [CallerMemberName] string methodName = ""
     )
     {
-        await Task.Run(() =>
+        // The caller's method is looked up here, on the caller's thread; on the pool thread
+        // DoDebug's frame 1 would be the lambda below.
+        if (methodName != lastMethodName)
+        {
+            currentMethod = new StackFrame(1, false).GetMethod();
+            lastMethodName = methodName;
+        }
+        return Task.Run(() =>
         {
             DoDebug(
                 currentLine: currentLine,
@@ -178,10 +185,11 @@ public static class CodeDebugUtils
     
     public static void WaitForStep()
     {
-        // Uses its own event, separate from the one DoDebug waits on.
-        using (mre = new ManualResetEventSlim(false))
+        // Publishes its event on DebugMode.mre, the one the releasing thread sets, as DoDebug's
+        // pause does.
+        using (DebugMode.mre = new ManualResetEventSlim(false))
         {
-            mre.Wait();
+            DebugMode.mre.Wait();
         }
     }
 

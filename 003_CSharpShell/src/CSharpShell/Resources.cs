@@ -25,14 +25,13 @@ namespace CSharpShell {
         }
 
         /// <summary>
-        /// Unlike GetAsset, this has no file-system fallback, and the opened asset stream is not
-        /// disposed here.
+        /// Unlike GetAsset, this has no file-system fallback.
         /// </summary>
         public static byte[] GetAssetBytes(string assetPath) {
             using (var memory = new MemoryStream()) {
                 var assets = Console.activity.Assets;
 
-                var stream = assets.Open(assetPath);
+                using var stream = assets.Open(assetPath);
 
                 stream.CopyTo(memory);
 

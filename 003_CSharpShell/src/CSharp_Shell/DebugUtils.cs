@@ -23,7 +23,7 @@ public class DebugUtils
     /// Runs DoDebug on a thread-pool thread, so a breakpoint wait blocks that thread and not the
     /// caller's.
     /// </summary>
-    public static async Task DoDebugAsync(
+    public static Task DoDebugAsync(
         int currentLine,
         bool? hasHitBreakpoint = null,
         VariableReadReference? classInstanance = null,
@@ -32,7 +32,14 @@ public class DebugUtils
         [CallerMemberName] string methodName = ""
     )
     {
-        await Task.Run(() =>
+        // The caller's method is looked up here, on the caller's thread; on the pool thread
+        // DoDebug's frame 1 would be the lambda below.
+        if (methodName != lastMethodName)
+        {
+            currentMethod = new StackFrame(1, false).GetMethod();
+            lastMethodName = methodName;
+        }
+        return Task.Run(() =>
         {
             DoDebug(
                 currentLine: currentLine,
