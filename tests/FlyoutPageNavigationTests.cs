@@ -136,7 +136,14 @@ public class FlyoutPageNavigationTests
     public void PointActionsCopyOpenTheMapsShareOnWhatsAppAndByMail()
     {
         using var app = new AppRun();
-        Pick(app, Workbook(app.DataFolder));
+        var workbook = Workbook(app.DataFolder);
+        using (var book = new XLWorkbook(workbook))
+        {
+            // İncesu has no Yandex address.
+            book.Worksheet("sayfa1").Cell("S3").Value = "";
+            book.Save();
+        }
+        Pick(app, workbook);
         app.Do("tap OK");
         Open(app, 1);
         app.Do("type txtArama talas");
@@ -154,6 +161,11 @@ public class FlyoutPageNavigationTests
         Assert.Equal("~ copied: Talas depo\n~ open https://yandex.example/?pt=35.55,38.69\n~ open https://maps.example/?q=38.69,35.55\n"
             + "~ open https://wa.me/?text=Talas%20depo\n~ android.intent.action.SEND\n  email: \n  subject: Wellavex Rehberim Koordinat Paylaşma\n  text: Talas depo", Notices(app));
         Assert.Contains("# Nokta Arama", app.Do("tap Geri"));
+        // A point without an address shows the error.
+        app.Do("type txtArama incesu");
+        app.Do("tap Ara");
+        Assert.Contains("[alert] ⚠️ Hata!!!", app.Do("item 1 tap Yandex"));
+        Assert.Null(app.Device.Crash);
     }
 
     [Fact]
@@ -200,38 +212,45 @@ public class FlyoutPageNavigationTests
         var workbook = Workbook(app.DataFolder);
         using var served = new Served(File.ReadAllBytes(workbook));
         var shown = Open(app, 5);
-        Assert.Contains("Dosya Yok!!!\n(İndir)\nGüncelleme Var!!!\nUygulama : Wellavex Rehberim 1.0\nEn son versiyon : Hata: İçerik alınamadı.3\n(Apk İndir : Hata: İçerik alınamadı.4)", shown);
+        Assert.Contains("Dosya Yok!!!\n(İndir)\nGüncelleme Var!!!\nUygulama : Wellavex Rehberim 1.0\nEn son versiyon : NoData\n(Apk İndir : https://indir.example/android)", shown);
 
         app.Do("type txtNetYol " + served.Url);
         Assert.Contains("Dosya indirildi ve uygulama belleğine kaydedildi.", app.Do("tap İndir"));
         shown = app.Do("tap OK");
         Assert.Contains("Eklenti Güncel!\n(Yenile)", shown);
-        Assert.Contains("txtDosya: [Hata: İçerik alınamadı.2]", shown);
+        Assert.Contains("txtDosya: [NoFile]", shown);
         Assert.Contains("Dosya başarıyla kopyalandı.", app.Do("tap Dışa Aktar"));
-        Assert.True(File.Exists(Path.Combine(app.DataFolder, "sdcard", "Documents", "Hata: İçerik alınamadı.2")));
+        Assert.True(File.Exists(Path.Combine(app.DataFolder, "sdcard", "Documents", "NoFile")));
         app.Do("tap OK");
-        // A new workbook replaces the one kept before; a reset keeps it.
-        var kept = Directory.GetFiles(app.DataFolder, "Hata*", SearchOption.AllDirectories).Single(f => !f.Contains("sdcard"));
+        // A new workbook replaces the one kept before; a download that fails keeps it, and so
+        // does a reset.
+        var kept = Directory.GetFiles(app.DataFolder, "NoFile", SearchOption.AllDirectories).Single(f => !f.Contains("sdcard"));
         app.Do("tap Dosya Seç");
         app.Do("type path " + workbook);
         app.Do("tap OK");
         app.Do("tap OK");
         Assert.False(File.Exists(kept));
+        var closed = new Served(Array.Empty<byte>());
+        closed.Dispose();
+        app.Do("type txtNetYol " + closed.Url);
+        Assert.Contains("[alert] ⚠️ Hata!!!", app.Do("tap Güncelle"));
+        Assert.Single(Directory.GetFiles(app.DataFolder, "nokta.xlsx", SearchOption.AllDirectories), f => f.Contains("cache"));
+        app.Do("tap Ok");
 
         app.Do("type txtİletişim biz@ornek.example");
         app.Do("tap WhatsApp");
         app.Do("tap E-posta");
         app.Do("tap Kopyala");
         app.Do("tap OK");
-        app.Do("tap Apk İndir : Hata: İçerik alınamadı.4");
+        app.Do("tap Apk İndir : https://indir.example/android");
         Assert.Contains("txtKime: [biz@ornek.example]", Open(app, 4));
         shown = Open(app, 5);
         shown = app.Do("tap Sıfırla");
         Assert.Single(Directory.GetFiles(app.DataFolder, "nokta.xlsx", SearchOption.AllDirectories), f => f.Contains("cache"));
 
-        Assert.Contains("~ open https://wa.me/?text=Wellavex%20Rehberim%20uygulama%20linki%20(Hata:%20%C4%B0%C3%A7erik%20al%C4%B1namad%C4%B1.3)%0A%0A%E2%9A%A0%EF%B8%8FChrome%20ile%20indirin.%0A%0AHata%3A%20%C4%B0%C3%A7erik%20al%C4%B1namad%C4%B1.4\n"
-            + "~ android.intent.action.SEND\n  email: \n  subject: Wellavex Rehberim uygulama link (Hata: İçerik alınamadı.3)\n  text: Hata: İçerik alınamadı.4\n"
-            + "~ copied: Hata: İçerik alınamadı.4\n~ open Hata: İçerik alınamadı.4", Notices(app));
+        Assert.Contains("~ open https://wa.me/?text=Wellavex%20Rehberim%20uygulama%20linki%20(NoData)%0A%0A%E2%9A%A0%EF%B8%8FChrome%20ile%20indirin.%0A%0Ahttps%3A%2F%2Findir.example%2Fandroid\n"
+            + "~ android.intent.action.SEND\n  email: \n  subject: Wellavex Rehberim uygulama link (NoData)\n  text: https://indir.example/android\n"
+            + "~ copied: https://indir.example/android\n~ open https://indir.example/android", Notices(app));
         Assert.Contains("Dosya Yok!!!\n(İndir)", shown);
         Assert.Contains("txtYol: [NoData]\ntxtDosya: [NoFile]\ntxtİletişim: [iletisim@mail.example]", shown);
     }
@@ -276,8 +295,9 @@ public class FlyoutPageNavigationTests
     public void VersionAndLinksAreReadFromThePageOrGiveTheCodesOwnTexts()
     {
         using var app = new AppRun();
-        // Offline the fixed address cannot be fetched: its error texts are stored and shown.
-        Assert.Contains("txtNetYol: [⚠️ Hata!!!: ", Open(app, 5));
+        // Offline the fixed address cannot be fetched: its error texts are not stored over the
+        // values kept (here the first start's defaults).
+        Assert.Contains("En son versiyon : NoData\n(Apk İndir : https://indir.example/android)\ntxtNetYol: [NoFile]", Open(app, 5));
         var page = Application.Current.MainPage;
         var fetch = page.GetType().GetMethod("GetSpanContentsAsync", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
         (string, string, string, string) Fetch(string url) => ((Task<(string, string, string, string)>)fetch.Invoke(page, new object[] { url })).Result;
@@ -308,7 +328,7 @@ public class FlyoutPageNavigationTests
         Assert.Contains("# Hakkında", app.Do("home"));
 
         var after = ((FlyoutPage)Application.Current.MainPage).Detail;
-        Assert.NotSame(before, after);
+        Assert.Same(before, after);
         Assert.Equal("Hakkında", ((NavigationPage)after).CurrentPage.GetType().Name);
         var store = File.ReadAllText(Directory.GetFiles(app.DataFolder, "PropertyStore.forms", SearchOption.AllDirectories).Single());
         Assert.Contains("FlyoutPageNavigation.Hakkında, FlyoutPageNavigation", store);

@@ -44,4 +44,45 @@ public class OtherVersionsTests
         Assert.DoesNotContain("Sıra No: 2", screen);
         Assert.Null(app.Device.Crash);
     }
+
+    static Page New(string type) => (Page)Activator.CreateInstance(AppSettings.appAssembly.GetType(type));
+
+    // Offline the site cannot be fetched: the version and link saved before stay, and the
+    // settings page opens that link.
+    [Fact]
+    public void ZaldeNexKeepsItsSavedVersionAndLinkWhenTheSiteCannotBeFetched()
+    {
+        using var app = new AppRun();
+        Assert.True(SpinWait.SpinUntil(() => Application.Current?.MainPage is FlyoutPage, 10000));
+        new Handler(Looper.MainLooper).Post(() =>
+        {
+            Application.Current.Properties["SonVer"] = "Nostalji Evi 1.2";
+            Application.Current.Properties["ApkPath"] = "https://indir.example/nostalji.apk";
+            Application.Current.MainPage = New("ZaldeNex.Splash");
+        });
+        Assert.True(SpinWait.SpinUntil(() => Application.Current.MainPage.GetType().FullName == "ZaldeNex.MainPage", 10000));
+        app.Device.WaitIdle();
+        new Handler(Looper.MainLooper).Post(() => ((FlyoutPage)Application.Current.MainPage).Detail = new NavigationPage(New("ZaldeNex.Ayarlar")));
+
+        Assert.Contains("Yayınlandı : Nostalji Evi 1.2", app.Do("tap lbl3"));
+        Assert.Contains("~ open https://indir.example/nostalji.apk", app.Output);
+    }
+
+    // An address the web page sends to the browser is cancelled there, and its spinner stops.
+    [Fact]
+    public void ZaldeNexWebPageHandsAShopAddressToTheBrowserAndStopsItsSpinner()
+    {
+        using var app = new AppRun();
+        Assert.True(SpinWait.SpinUntil(() => Application.Current?.MainPage is FlyoutPage, 10000));
+        Page page = null;
+        new Handler(Looper.MainLooper).Post(() =>
+        {
+            Application.Current.Properties["loadWebView"] = "https://dolap.com/urun/1";
+            ((FlyoutPage)Application.Current.MainPage).Detail = new NavigationPage(page = New("ZaldeNex.Anasayfa"));
+        });
+        app.Device.WaitIdle();
+
+        Assert.Contains("~ open https://dolap.com/urun/1", app.Output);
+        Assert.False(page.FindByName<Image>("loadingImage").IsVisible);
+    }
 }

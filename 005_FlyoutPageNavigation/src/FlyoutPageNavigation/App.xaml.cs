@@ -63,8 +63,8 @@ namespace FlyoutPageNavigation
         }
 
         /// <summary>
-        /// Rebuilds the saved detail page by type name; the type needs a public parameterless
-        /// constructor and must derive from Page, or the cast throws.
+        /// Rebuilds the saved detail page by type name unless it is shown; the type needs a public
+        /// parameterless constructor and must derive from Page, or the cast throws.
         /// </summary>
         private void LoadLastPage()
         {
@@ -74,7 +74,9 @@ namespace FlyoutPageNavigation
                 // Type.GetType returns null for a name that no longer resolves, which skips the
                 // restore.
                 var lastPageType = System.Type.GetType(Application.Current.Properties["lastDetailPage"].ToString());
-                if (lastPageType != null)
+                // A page of that type shown already (the app came back) is kept, with its state
+                // and navigation stack.
+                if (lastPageType != null && ((MainPage as FlyoutPage)?.Detail as NavigationPage)?.CurrentPage?.GetType() != lastPageType)
                 {
                     var lastPage = (Page)System.Activator.CreateInstance(lastPageType);
                     if (MainPage is FlyoutPage flyoutPage)

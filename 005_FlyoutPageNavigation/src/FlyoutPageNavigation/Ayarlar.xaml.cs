@@ -292,24 +292,26 @@ namespace FlyoutPageNavigation
                     // The local file name comes from "FileNet", so txtDosya will match txtNetDosya
                     // and the "Net" branch below shows the file as current.
                     filePath = System.IO.Path.Combine(directory, Convert.ToString(Application.Current.Properties["FileNet"]));
-                    // Changing txtYol here fires txtChanged1, which deletes the file at the
-                    // previous path before the download starts.
-                    txtYol.Text = filePath;
-                    txtDosya.Text = System.IO.Path.GetFileName(filePath);
 
                 }
 
                 // Dosyayı indir
                 await fileDownloader.DownloadFileAsync(fileUrl, filePath);
+                // Changing txtYol fires txtChanged1, which deletes the file at the previous path,
+                // so this waits until the download has succeeded.
+                txtYol.Text = filePath;
+                txtDosya.Text = System.IO.Path.GetFileName(filePath);
                 // Set before the spreadsheet is read, so a load failure below still leaves "Secim"
                 // as "Net".
                 Application.Current.Properties["Secim"] = "Net";
 
                 SpreadsheetInfo.SetLicense("FREE-LIMITED-KEY");
-                // A handler is added on every download and never removed, so the handlers pile up
-                // over repeated taps.
-                SpreadsheetInfo.FreeLimitReached += (s, ia) => ia.FreeLimitReachedAction = FreeLimitReachedAction.Stop;
+                // The handler is removed once the workbook is read, so repeated taps do not pile
+                // handlers up.
+                EventHandler<FreeLimitEventArgs> onLimit = (s, ia) => ia.FreeLimitReachedAction = FreeLimitReachedAction.Stop;
+                SpreadsheetInfo.FreeLimitReached += onLimit;
                 var worksheet = ExcelFile.Load(filePath).Worksheets["sayfa1"];
+                SpreadsheetInfo.FreeLimitReached -= onLimit;
                 ExcelCell lblSürüm = worksheet.Cells["A1"];
                 
                 // Stores the cell's raw object, not a string.
@@ -364,16 +366,15 @@ namespace FlyoutPageNavigation
         }
 
         /// <summary>
-        /// Copies the selected spreadsheet from app-private storage to the public Documents folder
+        /// Copies the spreadsheet in use, downloaded or picked, to the public Documents folder
         /// under the same name, replacing any file already there.
         /// </summary>
         void clickDAktar(object sender, EventArgs e)
         {
             
             // Kaynak ve hedef dosya yollarını belirle
-            string sourceFilePath = Path.Combine(Android.App.Application.Context.FilesDir.AbsolutePath, txtDosya.Text);
-            // Both paths use txtDosya.Text; a file picked with clickDosya is looked up in
-            // app-private storage by its name, not by its picked path.
+            string sourceFilePath = txtYol.Text;
+            // The source is the path of the file in use; the copy takes its name from txtDosya.
             string destinationFilePath = Path.Combine(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryDocuments).AbsolutePath, txtDosya.Text);
 
             try
@@ -509,7 +510,7 @@ namespace FlyoutPageNavigation
             string ver = Application.Current.Properties["SonVer"].ToString();
             string apk = Application.Current.Properties["ApkPathNet"].ToString();
             // WhatsApp metnini hazırlayın
-            string message = $"Wellavex Rehberim uygulama linki ({ver})\n\n⚠️Chrome ile indirin.\n\n{Uri.EscapeDataString(apk)}";
+            string message = $"Wellavex Rehberim uygulama linki ({Uri.EscapeDataString(ver)})\n\n⚠️Chrome ile indirin.\n\n{Uri.EscapeDataString(apk)}";
 
             // WhatsApp URL'sini oluşturun
             var whatsappUrl = $"https://wa.me/?text={message}";

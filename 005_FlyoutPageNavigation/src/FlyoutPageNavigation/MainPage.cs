@@ -73,12 +73,18 @@ namespace FlyoutPageNavigation
             string url = "https://uygulama.example/uygulamalar";
             var (spanContent, spanContentFile, spanContentVer, spancontentApk) = await GetSpanContentsAsync(url);
 
-            // Any error or missing-node text is stored here as it is, so readers of these keys can
-            // receive a message instead of a link or version.
-            Application.Current.Properties["DataNet"] = spanContent;
-            Application.Current.Properties["FileNet"] = spanContentFile;
-            Application.Current.Properties["SonVer"] = spanContentVer;
-            Application.Current.Properties["ApkPathNet"] = spancontentApk;
+            // Each pair replaces the saved values only when its link is an address; error and
+            // missing-node texts are not stored over them.
+            if (Uri.IsWellFormedUriString(spanContent, UriKind.Absolute))
+            {
+                Application.Current.Properties["DataNet"] = spanContent;
+                Application.Current.Properties["FileNet"] = spanContentFile;
+            }
+            if (Uri.IsWellFormedUriString(spancontentApk, UriKind.Absolute))
+            {
+                Application.Current.Properties["SonVer"] = spanContentVer;
+                Application.Current.Properties["ApkPathNet"] = spancontentApk;
+            }
         }
 
 

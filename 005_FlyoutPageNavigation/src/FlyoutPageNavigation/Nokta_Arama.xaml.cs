@@ -35,17 +35,20 @@ namespace FlyoutPageNavigation
             {
                 try
                 {
-                    NoktaGrup = new ObservableCollection<NoktaModel>();
+                    // Each search fills its own list, so a second tap cannot mix into this one.
+                    var noktaGrup = new ObservableCollection<NoktaModel>();
 
                     // The "Path" key must be set before searching, or the indexer throws into the
                     // catch.
                     String path = Application.Current.Properties["Path"].ToString();
 
                     SpreadsheetInfo.SetLicense("FREE-LIMITED-KEY");
-                    SpreadsheetInfo.FreeLimitReached += (limitSender, limitArgs) =>
+                    EventHandler<FreeLimitEventArgs> onLimit = (limitSender, limitArgs) =>
                         limitArgs.FreeLimitReachedAction = FreeLimitReachedAction.ContinueAsTrial;
+                    SpreadsheetInfo.FreeLimitReached += onLimit;
 
                     var workbook = ExcelFile.Load(path);
+                    SpreadsheetInfo.FreeLimitReached -= onLimit;
                     var worksheet = workbook.Worksheets["sayfa1"]; // Excel sayfa adı
 
                     // Writing the search term into A2 and recalculating makes the sheet's formulas
@@ -80,7 +83,7 @@ namespace FlyoutPageNavigation
                         var cell7 = worksheet.Cells[satir, 10];
                         var cell8 = worksheet.Cells[satir, 11];
 
-                        NoktaGrup.Add(new NoktaModel
+                        noktaGrup.Add(new NoktaModel
                         {
                             ID = Convert.ToString(cell1.Value),
                             Tesis = Convert.ToString(cell3.Value),
@@ -93,7 +96,7 @@ namespace FlyoutPageNavigation
                     }
                     Device.BeginInvokeOnMainThread(() =>
                     {
-                        lstView.ItemsSource = NoktaGrup;
+                        lstView.ItemsSource = NoktaGrup = noktaGrup;
                     });
                 }
                 catch (Exception ex)
@@ -109,9 +112,8 @@ namespace FlyoutPageNavigation
                     {
                         activityIndicator.IsRunning = false;
                         activityIndicator.IsVisible = false;
-                        // This runs even after a failure, so the cache stores whatever NoktaGrup
-                        // holds by then, possibly a partial list. It is queued after the
-                        // ItemsSource update.
+                        // This runs even after a failure, and stores the list last shown. It is
+                        // queued after the ItemsSource update.
                         SaveSelectedItemsToCache();
                     });
                 }
@@ -167,7 +169,14 @@ namespace FlyoutPageNavigation
         {
             var btn = ((Button)sender).CommandParameter;
 
-            Device.OpenUri(new System.Uri((btn).ToString()));
+            try
+            {
+                Device.OpenUri(new System.Uri((btn).ToString()));
+            }
+            catch (Exception ex)
+            {
+                DisplayAlert("⚠️ Hata!!!", ex.Message, "OK");
+            }
         }
 
 
@@ -175,7 +184,14 @@ namespace FlyoutPageNavigation
         {
             var btn = ((Button)sender).CommandParameter;
 
-            Device.OpenUri(new System.Uri((btn).ToString()));
+            try
+            {
+                Device.OpenUri(new System.Uri((btn).ToString()));
+            }
+            catch (Exception ex)
+            {
+                DisplayAlert("⚠️ Hata!!!", ex.Message, "OK");
+            }
         }
 
         void gmailClick(object sender, System.EventArgs e)

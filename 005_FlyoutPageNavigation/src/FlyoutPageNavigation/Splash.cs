@@ -25,7 +25,7 @@ namespace FlyoutPageNavigation
                 base.OnAppearing();
                 // A short wait after the page appears before the logo is shown.
                 await System.Threading.Tasks.Task.Delay(100);
-                Koordinat_Logo.Opacity = 1;
+                Koordinat_Logo.Opacity = 0;
                 // WhenAny over a single task just waits for the 500 ms fade.
                 await Task.WhenAny
                     (

@@ -341,7 +341,7 @@ namespace PlanliKesintiler
                     }
 
                     // Ekran görüntüsünü bir Stream üzerinden alın
-                    var stream = await screenshot.OpenReadAsync();
+                    using var stream = await screenshot.OpenReadAsync();
 
                     // Kaydedilecek dosyanın adını belirleyin
                     string bugun = DateTime.Now.ToString("dd-MM-yyyy_HH-mm");

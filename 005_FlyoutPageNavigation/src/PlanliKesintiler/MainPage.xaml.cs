@@ -22,7 +22,7 @@ namespace PlanliKesintiler
            
             // Fire-and-forget: the constructor does not wait, so the stored properties stay at
             // their seeded values until the fetch completes and LoadDataAsync overwrites "SonVer"
-            // and "ApkPath".
+            // and "ApkPath" with what the page gave.
             LoadDataAsync();
             flyoutPage.listView.ItemSelected += OnItemSelected;
             string posta = "gelistirici@example.com";
@@ -77,8 +77,8 @@ namespace PlanliKesintiler
         }
 
         /// <summary>
-        /// Always overwrites both properties, even with the error or not-found texts, so readers of
-        /// "SonVer" and "ApkPath" must handle those messages as values.
+        /// Overwrites both properties only when the page gave a link; error and not-found texts are
+        /// not stored over the saved values.
         /// </summary>
         private async void LoadDataAsync()
         {
@@ -93,8 +93,11 @@ namespace PlanliKesintiler
             string href = spanContents.span2Content;
 
             // Sonuçları merkezi olarak tut
-            Application.Current.Properties["SonVer"] = innerText;
-            Application.Current.Properties["ApkPath"] = href;
+            if (Uri.IsWellFormedUriString(href, UriKind.Absolute))
+            {
+                Application.Current.Properties["SonVer"] = innerText;
+                Application.Current.Properties["ApkPath"] = href;
+            }
         }
 
         /// <summary>

@@ -35,9 +35,8 @@ namespace PlanliKesintiler
 
             await Task.Delay(100);
 
-            // Setting Opacity to 1 before FadeTo(1) leaves the fade nothing to animate; the 500 ms
-            // wait is just a pause before the switch.
-            myApp_Logo.Opacity = 1;
+            // The logo starts transparent and fades in over 500 ms before the switch.
+            myApp_Logo.Opacity = 0;
 
             // With a single task, WhenAny waits exactly as long as that task.
             await Task.WhenAny

@@ -50,8 +50,8 @@ namespace ZaldeNex
         }
 
         /// <summary>
-        /// Rotation starts for every navigation, including cancelled ones, and stops only when
-        /// Navigated fires.
+        /// Rotation starts for every navigation and stops when Navigated fires; a cancelled one,
+        /// which gets no Navigated, stops it here.
         /// </summary>
         void WebView_Navigating(object sender, WebNavigatingEventArgs e)
         {
@@ -67,6 +67,7 @@ namespace ZaldeNex
                 if (e.Url.Contains(domain))
                 {
                     e.Cancel = true; // Bu URL açılmasın
+                    StopRotation();
                     Launcher.OpenAsync(e.Url); //önce respons'i engelle daha sonra launching yap
                     break; // İlk eşleşmeyi bulduktan sonra döngüyü durdur
                 }

@@ -102,14 +102,13 @@ namespace ZaldeNex
 
 
         /// <summary>
-        /// Only the link is escaped; the version text and line breaks go into the query as they
-        /// are.
+        /// The version text and the link are escaped for the query; Uri escapes the line breaks.
         /// </summary>
         async void whatsappClick(System.Object sender, System.EventArgs e)
         {
             var versiyonNo = Application.Current.Properties["SonVer"].ToString();
             var apkPath = Application.Current.Properties["ApkPath"].ToString();
-            string text = $"{versiyonNo} uygulama linki\n\n⚠️Chrome ile indirin.\n\n{Uri.EscapeDataString(apkPath)}";
+            string text = $"{Uri.EscapeDataString(versiyonNo)} uygulama linki\n\n⚠️Chrome ile indirin.\n\n{Uri.EscapeDataString(apkPath)}";
             string whatsappUrl = $"https://wa.me/?text={text}";
 
             try

@@ -60,21 +60,28 @@ namespace ZaldeNex
 
         /// <summary>
         /// The site is downloaded twice, once per helper. On any failure the helpers return
-        /// readable error texts, and those texts are stored as the version and the links.
+        /// readable error texts; only links that are addresses (and their version) are stored, so
+        /// the values saved before stay.
         /// </summary>
         private async void LoadDataAsync()
         {
             string url = "https://shop.example";
             var (value, link) = await GetSpanContentsAsync(url);
-            Xamarin.Forms.Application.Current.Properties["SonVer"] = value;
-            Xamarin.Forms.Application.Current.Properties["ApkPath"] = link;
+            if (System.Uri.IsWellFormedUriString(link, System.UriKind.Absolute))
+            {
+                Xamarin.Forms.Application.Current.Properties["SonVer"] = value;
+                Xamarin.Forms.Application.Current.Properties["ApkPath"] = link;
+            }
 
 
             string url1 = "https://shop.example"; // Hedef URL
             var (link1, link2, link3) = await GetThreeHrefContentsAsync(url1);
-            Xamarin.Forms.Application.Current.Properties["insLink"] = link1;
-            Xamarin.Forms.Application.Current.Properties["tubeLink"] = link2;
-            Xamarin.Forms.Application.Current.Properties["faceLink"] = link3;
+            if (System.Uri.IsWellFormedUriString(link1, System.UriKind.Absolute))
+                Xamarin.Forms.Application.Current.Properties["insLink"] = link1;
+            if (System.Uri.IsWellFormedUriString(link2, System.UriKind.Absolute))
+                Xamarin.Forms.Application.Current.Properties["tubeLink"] = link2;
+            if (System.Uri.IsWellFormedUriString(link3, System.UriKind.Absolute))
+                Xamarin.Forms.Application.Current.Properties["faceLink"] = link3;
 
 
             await Xamarin.Forms.Application.Current.SavePropertiesAsync();

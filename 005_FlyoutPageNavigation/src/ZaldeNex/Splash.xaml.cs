@@ -27,7 +27,7 @@ namespace ZaldeNex
             // Brief pause before showing the logo, then MainPage replaces the splash.
             await Task.Delay(250);
 
-            myApp_Logo.Opacity = 1;
+            myApp_Logo.Opacity = 0;
 
             await Task.WhenAny(myApp_Logo.FadeTo(1, 250));
 
