@@ -14,6 +14,12 @@ namespace NativeUiLib
     public class AbsoluteLayout : Android.Widget.AbsoluteLayout
     {
         /// <summary>
+        /// One generator is shared by all instances, so children added one after another never
+        /// draw from generators seeded alike.
+        /// </summary>
+        private static readonly Random SharedRandom = new();
+
+        /// <summary>
         /// Uses the shared NativeUi context so a layout can be created without passing one in.
         /// </summary>
         public AbsoluteLayout() : base(NativeUi.Context)
@@ -37,7 +43,7 @@ namespace NativeUiLib
         /// path, including SetLayoutParamaters, receive one.
         /// </summary>
         public override void AddView(Android.Views.View child) {
-            var r = new Random();
+            var r = SharedRandom;
             // Next's upper bound is exclusive, so ids fall in 1..Int32.MaxValue-1. They are never
             // zero or negative and so never equal View.NoId (-1). Uniqueness among siblings is not
             // checked.
@@ -45,26 +51,26 @@ namespace NativeUiLib
             base.AddView(child);
         }
         public override void AddView(Android.Views.View child, int index) {
-            var r = new Random();
+            var r = SharedRandom;
             // Same id rule as the single-argument overload; index is passed through unchanged.
             child.Id = r.Next(1, Int32.MaxValue);
             base.AddView(child, index);
         }
         public override void AddView(Android.Views.View child, int index, ViewGroup.LayoutParams @params) {
-            var r = new Random();
+            var r = SharedRandom;
             // Same id rule; the given params replace whatever the child already carried.
             child.Id = r.Next(1, Int32.MaxValue);
             base.AddView(child, index, @params);
         }
         public override void AddView(Android.Views.View child, int width, int height) {
-            var r = new Random();
+            var r = SharedRandom;
             // Same id rule; width and height are raw sizes or the MatchParent/WrapContent
             // constants.
             child.Id = r.Next(1, Int32.MaxValue);
             base.AddView(child, width, height);
         }
         public override void AddView(Android.Views.View child, ViewGroup.LayoutParams @params) {
-            var r = new Random();
+            var r = SharedRandom;
             // Same id rule as the other overloads.
             child.Id = r.Next(1, Int32.MaxValue);
             base.AddView(child, @params);

@@ -13,6 +13,12 @@ namespace NativeUiLib
     public class LinearLayout : Android.Widget.LinearLayout
     {
         /// <summary>
+        /// One generator is shared by all instances, so children added one after another never
+        /// draw from generators seeded alike.
+        /// </summary>
+        private static readonly Random SharedRandom = new();
+
+        /// <summary>
         /// Takes its context from NativeUi.Context, so that must be set before this constructor
         /// runs.
         /// </summary>
@@ -57,7 +63,7 @@ namespace NativeUiLib
         /// </summary>
         public override void AddView(Android.Views.View child)
         {
-            var random = new Random();
+            var random = SharedRandom;
             // Random.Next excludes its upper bound, so the id always falls in 1 to int.MaxValue -
             // 1. It is never 0 and never negative, which keeps it clear of View.NoId (-1). Ids are
             // random rather than sequential, so code must read them back from the view and not
@@ -67,25 +73,25 @@ namespace NativeUiLib
         }
         public override void AddView(Android.Views.View child, int index)
         {
-            var random = new Random();
+            var random = SharedRandom;
             child.Id = random.Next(1, int.MaxValue);
             base.AddView(child, index);
         }
         public override void AddView(Android.Views.View child, int index, ViewGroup.LayoutParams @params)
         {
-            var random = new Random();
+            var random = SharedRandom;
             child.Id = random.Next(1, int.MaxValue);
             base.AddView(child, index, @params);
         }
         public override void AddView(Android.Views.View child, int width, int height)
         {
-            var random = new Random();
+            var random = SharedRandom;
             child.Id = random.Next(1, int.MaxValue);
             base.AddView(child, width, height);
         }
         public override void AddView(Android.Views.View child, ViewGroup.LayoutParams @params)
         {
-            var random = new Random();
+            var random = SharedRandom;
             child.Id = random.Next(1, int.MaxValue);
             base.AddView(child, @params);
         }

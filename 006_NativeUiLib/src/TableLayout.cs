@@ -9,6 +9,12 @@ namespace NativeUiLib {
 	/// </summary>
 	public partial class TableLayout : Android.Widget.TableLayout {
 		/// <summary>
+		/// One generator is shared by all instances, so rows and views added in quick succession
+		/// never draw from generators seeded alike.
+		/// </summary>
+		private static readonly Random SharedRandom = new();
+
+		/// <summary>
 		/// Uses the shared NativeUi context, so this constructor is usable only once that context
 		/// is set.
 		/// </summary>
@@ -37,29 +43,27 @@ namespace NativeUiLib {
 		/// the same id.
 		/// </summary>
 		public override void AddView(Android.Views.View child) {
-			// A new Random per call; two calls close together may draw from the same seed and give
-			// equal ids.
-			var rand = new Random();
+			var rand = SharedRandom;
 			child.Id = rand.Next(1, int.MaxValue);
 			base.AddView(child);
 		}
 		public override void AddView(Android.Views.View child, int index) {
-			var rand = new Random();
+			var rand = SharedRandom;
 			child.Id = rand.Next(1, int.MaxValue);
 			base.AddView(child, index);
 		}
 		public override void AddView(Android.Views.View child, int index, Android.Views.ViewGroup.LayoutParams @params) {
-			var rand = new Random();
+			var rand = SharedRandom;
 			child.Id = rand.Next(1, int.MaxValue);
 			base.AddView(child, index, @params);
 		}
 		public override void AddView(Android.Views.View child, int width, int height) {
-			var rand = new Random();
+			var rand = SharedRandom;
 			child.Id = rand.Next(1, int.MaxValue);
 			base.AddView(child, width, height);
 		}
 		public override void AddView(Android.Views.View child, Android.Views.ViewGroup.LayoutParams @params) {
-			var rand = new Random();
+			var rand = SharedRandom;
 			child.Id = rand.Next(1, int.MaxValue);
 			base.AddView(child, @params);
 		}
