@@ -2910,10 +2910,10 @@ namespace Com.Fenlenor
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (node);
 
-			// Same dispatch rule as Exit. This branch returns before the KeepAlive below, so only
-			// the nonvirtual path pins node.
+			// Same dispatch rule as Exit. Each path pins node until its call has returned.
 			if (GetType () == ThresholdType) {
 				JNIEnv.CallVoidMethod (Handle, id_expandNode_Ltellh_com_recyclertreeview_lib_TreeNode_, __args);
+				GC.KeepAlive (node);
 				return;
 			}
 			JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "expandNode", "(Ltellh/com/recyclertreeview_lib/TreeNode;)V"), __args);
@@ -3295,10 +3295,10 @@ namespace Com.Fenlenor
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (view);
 
-			// Returns early on the exact-type path, so the KeepAlive below runs only for
-			// subclasses.
+			// Returns early on the exact-type path, after keeping view alive as the path below does.
 			if (GetType () == ThresholdType) {
 				JNIEnv.CallVoidMethod (Handle, id_hideKeyboard_Landroid_view_View_, __args);
+				GC.KeepAlive (view);
 				return;
 			}
 			JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "hideKeyboard", "(Landroid/view/View;)V"), __args);
@@ -3799,6 +3799,8 @@ namespace Com.Fenlenor
             __args [1] = new JValue ((IJavaObject) node);
             if (GetType () == ThresholdType) {
                 JNIEnv.CallVoidMethod (Handle, id_onFolderClick_Lcom_fenlenor_FolderViewHolder_Ltellh_com_recyclertreeview_lib_TreeNode_, __args);
+                GC.KeepAlive (holder);
+                GC.KeepAlive (node);
                 return;
             }
             JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onFolderClick", "(Lcom/fenlenor/FolderViewHolder;Ltellh/com/recyclertreeview_lib/TreeNode;)V"), __args);
