@@ -48,15 +48,9 @@ internal static class AppSettings
 	public static T GetValue<T>(string name, T defValue)
 	{
 		Type type = GeneratedType;
+		// Without the generated type every setting takes the caller's default, whatever T is.
 		if (type == null)
-		{
-			// Without the generated type every setting takes the caller's default, whatever T is.
-			if (default(T) == null)
-				return defValue;
-			if (!default(T).Equals(0))
-				return defValue;
 			return defValue;
-		}
 
 		FieldInfo prop = type.GetField(name, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
 		object value = prop.GetValue(null);

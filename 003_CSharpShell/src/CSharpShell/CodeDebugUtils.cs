@@ -181,8 +181,6 @@ public static class CodeDebugUtils
         Task.Delay(1000).Wait();
     }
 
-    private static ManualResetEventSlim? mre = null;
-    
     public static void WaitForStep()
     {
         // Publishes its event on DebugMode.mre, the one the releasing thread sets, as DoDebug's
